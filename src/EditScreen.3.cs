@@ -6,10 +6,7 @@ using System.Windows.Forms;
 using System.Linq;
 using System.IO;
 using Newtonsoft.Json.Linq;
-using Newtonsoft.Json.Ext;
 using NorvaRia.MsCommonToolset.Library;
-using FSSEWin;
-using LayoutEditor;
 
 namespace FSSEWinSimple
 {
@@ -34,6 +31,31 @@ namespace FSSEWinSimple
 
         private static string _passPhrase = StringCipher.GeneratePassPhrase("PlayerData");
 
+        private bool _onModified;
+
+        /// <summary>
+        /// Set by every edit to the open vault; the title shows it with a trailing '*'.
+        /// </summary>
+        private bool OnModified
+        {
+            get { return _onModified; }
+            set
+            {
+                _onModified = value;
+                Text = Text.TrimEnd('*') + (value ? "*" : "");
+            }
+        }
+
+        void FSSE.LayoutEditor.OnModificationListener.OnModified()
+        {
+            OnModified = true;
+        }
+
+        void FSSE.LayoutEditor.OnModificationListener.SaveSettings(Dictionary<string, string> settings)
+        {
+            Settings.Save();
+        }
+
         public class EditorOnlineInfo
         {
             public string PCModsDownloadLink;
@@ -44,7 +66,7 @@ namespace FSSEWinSimple
         /// Template for a blank dweller in the save's JSON shape, with no inventory and no
         /// relations.
         /// </summary>
-        private static string emptyDwellerJSON = "{\"serializeId\":0,\"name\":\"First\",\"lastName\":\"Last\",\"happiness\":{\"happinessValue\":100.00},\"health\":{\"healthValue\":105.00,\"radiationValue\":0.00,\"permaDeath\":false,\"lastLevelUpdated\":1,\"maxHealth\":105.00},\"experience\":{\"experienceValue\":0.00,\"currentLevel\":1,\"storage\":0,\"accum\":0,\"needLvUp\":false,\"wastelandExperience\":0},\"relations\":{\"relations\":[],\"partner\":-1,\"lastPartner\":-1,\"ascendants\":[-1,-1,-1,-1,-1,-1]},\"equipment\":{\"storage\":{\"resources\":{\"Nuka\":0.00,\"Food\":0.00,\"Energy\":0.00,\"Water\":0.00,\"StimPack\":0.00,\"RadAway\":0.00,\"Lunchbox\":0.00,\"MrHandy\":0.00,\"PetCarrier\":0.00},\"bonus\":{\"Nuka\":0.00,\"Food\":0.00,\"Energy\":0.00,\"Water\":0.00,\"StimPack\":0.00,\"RadAway\":0.00,\"Lunchbox\":0.00,\"MrHandy\":0.00,\"PetCarrier\":0.00}},\"inventory\":{\"items\":[]}},\"gender\":1,\"stats\":{\"stats\":[{\"value\":1,\"mod\":0,\"exp\":0.00},{\"value\":1,\"mod\":0,\"exp\":0.00},{\"value\":1,\"mod\":0,\"exp\":0.00},{\"value\":1,\"mod\":0,\"exp\":0.00},{\"value\":1,\"mod\":0,\"exp\":0.00},{\"value\":1,\"mod\":0,\"exp\":0.00},{\"value\":1,\"mod\":0,\"exp\":0.00},{\"value\":1,\"mod\":0,\"exp\":0.00}]},\"pregnant\":false,\"babyReady\":false,\"assigned\":false,\"sawIncident\":false,\"WillGoToWasteland\":false,\"WillBeEvicted\":false,\"IsEvictedWaitingForFollowers\":false,\"skinColor\":4294955959,\"hairColor\":4285028691,\"outfitColor\":4294967295,\"pendingExperienceReward\":0,\"hair\":\"03\",\"equipedOutfit\":{\"id\":\"jumpsuit\",\"type\":\"Outfit\",\"hasBeenAssigned\":false,\"hasRandonWeaponBeenAssigned\":false},\"equipedWeapon\":{\"id\":\"Fist\",\"type\":\"Weapon\",\"hasBeenAssigned\":false,\"hasRandonWeaponBeenAssigned\":false},\"savedRoom\":-1,\"lastChildBorn\":-1,\"rarity\":\"Normal\",\"deathTime\":-1}";
+        internal static string emptyDwellerJSON = "{\"serializeId\":0,\"name\":\"First\",\"lastName\":\"Last\",\"happiness\":{\"happinessValue\":100.00},\"health\":{\"healthValue\":105.00,\"radiationValue\":0.00,\"permaDeath\":false,\"lastLevelUpdated\":1,\"maxHealth\":105.00},\"experience\":{\"experienceValue\":0.00,\"currentLevel\":1,\"storage\":0,\"accum\":0,\"needLvUp\":false,\"wastelandExperience\":0},\"relations\":{\"relations\":[],\"partner\":-1,\"lastPartner\":-1,\"ascendants\":[-1,-1,-1,-1,-1,-1]},\"equipment\":{\"storage\":{\"resources\":{\"Nuka\":0.00,\"Food\":0.00,\"Energy\":0.00,\"Water\":0.00,\"StimPack\":0.00,\"RadAway\":0.00,\"Lunchbox\":0.00,\"MrHandy\":0.00,\"PetCarrier\":0.00},\"bonus\":{\"Nuka\":0.00,\"Food\":0.00,\"Energy\":0.00,\"Water\":0.00,\"StimPack\":0.00,\"RadAway\":0.00,\"Lunchbox\":0.00,\"MrHandy\":0.00,\"PetCarrier\":0.00}},\"inventory\":{\"items\":[]}},\"gender\":1,\"stats\":{\"stats\":[{\"value\":1,\"mod\":0,\"exp\":0.00},{\"value\":1,\"mod\":0,\"exp\":0.00},{\"value\":1,\"mod\":0,\"exp\":0.00},{\"value\":1,\"mod\":0,\"exp\":0.00},{\"value\":1,\"mod\":0,\"exp\":0.00},{\"value\":1,\"mod\":0,\"exp\":0.00},{\"value\":1,\"mod\":0,\"exp\":0.00},{\"value\":1,\"mod\":0,\"exp\":0.00}]},\"pregnant\":false,\"babyReady\":false,\"assigned\":false,\"sawIncident\":false,\"WillGoToWasteland\":false,\"WillBeEvicted\":false,\"IsEvictedWaitingForFollowers\":false,\"skinColor\":4294955959,\"hairColor\":4285028691,\"outfitColor\":4294967295,\"pendingExperienceReward\":0,\"hair\":\"03\",\"equipedOutfit\":{\"id\":\"jumpsuit\",\"type\":\"Outfit\",\"hasBeenAssigned\":false,\"hasRandonWeaponBeenAssigned\":false},\"equipedWeapon\":{\"id\":\"Fist\",\"type\":\"Weapon\",\"hasBeenAssigned\":false,\"hasRandonWeaponBeenAssigned\":false},\"savedRoom\":-1,\"lastChildBorn\":-1,\"rarity\":\"Normal\",\"deathTime\":-1}";
     }
 
     /// <summary>

@@ -1,0 +1,19 @@
+namespace FSSEWinSimple.Data
+{
+    internal class FemaleFacemasks
+    {
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if (object.ReferenceEquals(resourceMan, null))
+                {
+                    resourceMan = new global::System.Resources.ResourceManager("FSSEWinSimple.Data.FemaleFacemasks", typeof(FemaleFacemasks).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+    }
+}
