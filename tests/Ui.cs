@@ -87,8 +87,11 @@ namespace FSSEWinSimple.Tests
                 var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && !before.Contains(f));
                 if (dialog != null && queue.Count > 0)
                 {
+                    // Answered after this tick returns, so that a dialog the answer opens is
+                    // answered by a later tick.
                     before.Add(dialog);
-                    seen.Add(queue.Dequeue()(dialog));
+                    var answer = queue.Dequeue();
+                    dialog.BeginInvoke((Action)(() => seen.Add(answer(dialog))));
                 }
             };
             timer.Start();
@@ -107,6 +110,21 @@ namespace FSSEWinSimple.Tests
                 string text = Get<string>(form, "msgbox_text");
                 form.DialogResult = result;
                 return text;
+            };
+        }
+
+        /// <summary>
+        /// Types the path into a file dialog and presses its Open or Save button; returns the path.
+        /// </summary>
+        public static Func<Form, string> ChooseFile(string path)
+        {
+            return form =>
+            {
+                var dialog = Get<CommonDialog>(form, "owner");
+                var field = BindingFlags.Instance | BindingFlags.NonPublic;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", field).GetValue(dialog)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", field).GetValue(dialog)).PerformClick();
+                return path;
             };
         }
     }
