@@ -370,7 +370,7 @@ namespace FSSE.LayoutEditor
 
             // When a plan file is loaded while a vault is present, this also replaces that vault's
             // rooms with the plan's array.
-            if (_vault != null)
+            if (_vault != null && !ReferenceEquals(_vault["vault"]["rooms"], _roomArray))
             {
                 _vault["vault"]["rooms"] = _roomArray;
             }
@@ -472,7 +472,7 @@ namespace FSSE.LayoutEditor
                 ModificationListener.OnModified();
             }
 
-            if (_vault != null)
+            if (_vault != null && !ReferenceEquals(_vault["vault"]["rooms"], _roomArray))
             {
                 _vault["vault"]["rooms"] = _roomArray;
             }
@@ -568,10 +568,10 @@ namespace FSSE.LayoutEditor
         /// <param name="eventName">Name of the event.</param>
         private void ClearEvents(Control b, string eventName)
         {
-            // Reads Control's non-public static key "Event" + eventName and its non-public Events
-            // list. If that field is not found, GetField returns null and GetValue throws.
+            // Reads Control's non-public static key, "Event" + eventName on .NET Framework and
+            // eventName + "Event" on Mono, and its non-public Events list.
             // RemoveHandler with the combined delegate removes every handler stored under the key.
-            var eventAddress = typeof(Control).GetField("Event" + eventName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(b);
+            var eventAddress = (typeof(Control).GetField("Event" + eventName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static) ?? typeof(Control).GetField(eventName + "Event", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)).GetValue(b);
             var eventHandlerList = (EventHandlerList) b.GetType().GetProperty("Events", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(b, null);
             eventHandlerList.RemoveHandler(eventAddress, eventHandlerList[eventAddress]);
         }
@@ -987,10 +987,10 @@ namespace FSSE.LayoutEditor
         /// <returns></returns>
         private RoomControl GetRoomAt(int tileX, int tileY)
         {
-            // Tiles outside 0.._gridSize (inclusive) give null. Inside, the first room whose
+            // Tiles outside the grid, 0.._gridSize - 1, give null. Inside, the first room whose
             // half-open span [x, x + width) by [y, y + height) holds the tile wins. Lookups use
             // Room.TilePosition, so a room being dragged is found at its last committed place.
-            if (tileX < 0 || tileY < 0 || tileX > _gridSize.X || tileY > _gridSize.Y) return null;
+            if (tileX < 0 || tileY < 0 || tileX >= _gridSize.X || tileY >= _gridSize.Y) return null;
             foreach (var roomControl in _roomControls)
             {
                 var x = roomControl.Room.TilePosition.X;
