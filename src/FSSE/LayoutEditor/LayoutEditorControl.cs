@@ -894,7 +894,7 @@ namespace FSSE.LayoutEditor
                 {
                     var bottomSide = GetRoomAt(newRoom.Room.TilePosition.X, newRoom.Room.TilePosition.Y + 1);
 
-                    if (bottomSide == null)
+                    if (bottomSide == null && newRoom.Room.TilePosition.Y + 1 < _gridSize.Y)
                     {
                         var newRoom2 = new RoomControl(this);
                         newRoom2.Room = new RoomInfo(newRoom.Room.RoomName);
