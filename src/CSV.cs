@@ -36,6 +36,43 @@ namespace FSSEWinSimple
             }
         }
 
+        /// <summary>
+        /// The fields of one line as SaveToFile writes it.
+        /// </summary>
+        public static List<string> SplitRow(string line)
+        {
+            var fields = new List<string>();
+            var field = new StringBuilder();
+            bool quoted = false;
+            for (int i = 0; i < line.Length; i++)
+            {
+                if (quoted && line[i] == '"')
+                {
+                    quoted = i + 1 < line.Length && line[i + 1] == '"';
+                    if (quoted)
+                    {
+                        field.Append('"');
+                        i++;
+                    }
+                }
+                else if (!quoted && line[i] == '"')
+                {
+                    quoted = true;
+                }
+                else if (!quoted && line[i] == ',')
+                {
+                    fields.Add(field.ToString());
+                    field.Clear();
+                }
+                else
+                {
+                    field.Append(line[i]);
+                }
+            }
+            fields.Add(field.ToString());
+            return fields;
+        }
+
         private static string Quote(string value)
         {
             if (value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0)

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
 using System.IO;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using NorvaRia.MsCommonToolset.Library;
 
@@ -30,6 +31,387 @@ namespace FSSEWinSimple
         public static EditorOnlineInfo AdditionalEditorInfo = null;
 
         private static string _passPhrase = StringCipher.GeneratePassPhrase("PlayerData");
+
+        /// <summary>
+        /// The game's save folder, where Vault1.sav to Vault3.sav live.
+        /// </summary>
+        public static string SavesFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "My Games", "Fallout Shelter");
+
+        private JToken _vault;
+        private string _vaultFile;
+        private bool _onLoading;
+        private Dictionary<ItemBase, bool> _recipesList = new Dictionary<ItemBase, bool>();
+        private bool _suspendRecipeCommit;
+
+        public EditScreen()
+        {
+            InitializeComponent();
+            // The designer leaves these at 100; real saves hold far more caps and food.
+            foreach (var num in new[] { numCaps, numFood, numEnergy, numWater, numStimpacks, numRadaways, numQuantum, numLSimple, numLHandy, numLPet, numLStarter })
+            {
+                num.Maximum = 999999999;
+            }
+            dtGameBegin.CustomFormat = "yyyy-MM-dd HH:mm:ss";
+        }
+
+        /// <summary>
+        /// Vault files (VaultN.sav) in the Win10 saves folder and below it, as (N, path), ordered by
+        /// N. None when the folder is not set or missing.
+        /// </summary>
+        public static List<Tuple<int, string>> FindWin10Vaults()
+        {
+            var result = new List<Tuple<int, string>>();
+            if (!Directory.Exists(Settings.Win10SavesPath))
+            {
+                return result;
+            }
+
+            foreach (var file in Directory.GetFiles(Settings.Win10SavesPath, "Vault*.sav", SearchOption.AllDirectories))
+            {
+                int number;
+                if (int.TryParse(Path.GetFileNameWithoutExtension(file).Substring(5), out number))
+                {
+                    result.Add(new Tuple<int, string>(number, file));
+                }
+            }
+
+            return result.OrderBy(v => v.Item1).ToList();
+        }
+
+        /// <summary>
+        /// Reads, decrypts and shows a save. A missing or unreadable file leaves the open vault as
+        /// it is.
+        /// </summary>
+        private void LoadVault(string path)
+        {
+            if (!File.Exists(path))
+            {
+                MessageBox.Show(this, "File not found: \"" + path + "\"", "Fail", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            JToken vault;
+            try
+            {
+                vault = (JContainer)JsonConvert.DeserializeObject(StringCipher.Decrypt(File.ReadAllText(path), _passPhrase));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, "Failed to read the vault: " + ex.Message, "Fail", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            _vault = vault;
+            _vaultFile = path;
+            try
+            {
+                InitUI();
+            }
+            catch (Exception ex)
+            {
+                _onLoading = false;
+                MessageBox.Show(this, "Failed to show the vault: " + ex.Message, "Fail", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            OnModified = false;
+        }
+
+        /// <summary>
+        /// Writes the vault as compact JSON, encrypted as the game stores it. False when it failed.
+        /// </summary>
+        private bool SaveVault(string path)
+        {
+            try
+            {
+                File.WriteAllText(path, StringCipher.Encrypt(_vault.ToString(Formatting.None), _passPhrase));
+                _vaultFile = path;
+                OnModified = false;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, "Failed to save the vault: " + ex.Message, "Fail", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Asks whether to save unsaved changes first. False when the user cancels or the save
+        /// fails.
+        /// </summary>
+        private bool ConfirmUnsaved()
+        {
+            if (_vault == null || !OnModified)
+            {
+                return true;
+            }
+
+            switch (MessageBox.Show(this, "The vault has unsaved changes. Save them?", "FSSE", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
+            {
+                case DialogResult.Yes:
+                    return SaveVault(_vaultFile);
+                case DialogResult.No:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        private void InitUI()
+        {
+            _onLoading = true;
+            InitVaultTab();
+            InitDwellersTab(false);
+            InitStorageTab();
+            InitQuestsTab();
+            layoutEditorControl.LoadRoomsFromVault(_vault);
+            InitRecipesTab();
+            InitMrHandyTab();
+            InitObjectives();
+            tabs.Enabled = saveToolStripMenuItem.Enabled = saveAsToolStripMenuItem.Enabled = closeVaultToolStripMenuItem.Enabled = true;
+            _onLoading = false;
+        }
+
+        private void EditScreen_Load(object sender, EventArgs e)
+        {
+            Text = "FSSE v" + EditorVersion;
+            layoutEditorControl.ModificationListener = this;
+            layoutEditorControl.RenderVersion = EditorVersion;
+            layoutEditorControl.Settings = Settings.AdditionalSettings;
+            ItemDB.ItemDialog.ItemSelected += ItemDialog_ItemSelected;
+        }
+
+        private void EditScreen_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (!ConfirmUnsaved())
+            {
+                e.Cancel = true;
+                return;
+            }
+
+            ItemDB.ItemDialog.CloseDialog = true;
+            Settings.Save();
+        }
+
+        private void EditScreen_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Control && e.KeyCode == Keys.S && _vault != null)
+            {
+                SaveVault(_vaultFile);
+                e.Handled = true;
+            }
+            else if (tabs.SelectedTab == tabLayout)
+            {
+                layoutEditorControl.FireKeyDown(e);
+            }
+        }
+
+        private void EditScreen_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (tabs.SelectedTab == tabLayout)
+            {
+                layoutEditorControl.FireKeyUp(e);
+            }
+        }
+
+        #region File menu
+
+        /// <summary>
+        /// Vault #1-3 open VaultN.sav in the saves folder, Steam #1-3 the same name in the Steam
+        /// folder.
+        /// </summary>
+        private void vault1ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            var items = new[] { vault1ToolStripMenuItem, vault2ToolStripMenuItem, vault3ToolStripMenuItem, steam1ToolStripMenuItem, steam2ToolStripMenuItem, steam3ToolStripMenuItem };
+            int index = Array.IndexOf(items, sender);
+            if (ConfirmUnsaved())
+            {
+                LoadVault(Path.Combine(index < 3 ? SavesFolder : Settings.SteamGamePath, "Vault" + (index % 3 + 1) + ".sav"));
+            }
+        }
+
+        private void win10Vault1ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (ConfirmUnsaved())
+            {
+                LoadVault((string)((ToolStripMenuItem)sender).Tag);
+            }
+        }
+
+        private void discoverWin10VaultsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            var items = new[] { win10Vault1ToolStripMenuItem, win10Vault2ToolStripMenuItem, win10Vault3ToolStripMenuItem };
+            var vaults = FindWin10Vaults();
+            for (int i = 0; i < items.Length; i++)
+            {
+                items[i].Enabled = i < vaults.Count;
+                items[i].Tag = i < vaults.Count ? vaults[i].Item2 : "";
+                items[i].Text = "Win10 Vault #" + (i < vaults.Count ? vaults[i].Item1 : i + 1);
+            }
+
+            MessageBox.Show(this, vaults.Count == 0 ? "No Win10 vaults found. Set the Win10 saves folder in Tools > Settings." : "Found " + vaults.Count + " Win10 vaults.", "Win10", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private void openFileToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (var fDlg = new OpenFileDialog())
+            {
+                fDlg.Filter = "Vault (*.sav)|*.sav|All files (*.*)|*.*";
+                if (fDlg.ShowDialog(this) == DialogResult.OK && ConfirmUnsaved())
+                {
+                    LoadVault(fDlg.FileName);
+                }
+            }
+        }
+
+        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SaveVault(_vaultFile);
+        }
+
+        private void saveAfToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (var fDlg = new SaveFileDialog())
+            {
+                fDlg.Filter = "Vault (*.sav)|*.sav|All files (*.*)|*.*";
+                fDlg.FileName = Path.GetFileName(_vaultFile);
+                if (fDlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    SaveVault(fDlg.FileName);
+                }
+            }
+        }
+
+        private void closeVaultToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!ConfirmUnsaved())
+            {
+                return;
+            }
+
+            _vault = null;
+            _vaultFile = null;
+            listDwellers.Items.Clear();
+            listVaultStorage.Items.Clear();
+            listCompletedQuests.Items.Clear();
+            cbListRecipes.Items.Clear();
+            listHandy.Items.Clear();
+            combObjs.Items.Clear();
+            tabs.Enabled = saveToolStripMenuItem.Enabled = saveAsToolStripMenuItem.Enabled = closeVaultToolStripMenuItem.Enabled = false;
+            OnModified = false;
+        }
+
+        private void backupRestoreToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (var dialog = new BackupRestoreDialog_OLD())
+            {
+                dialog.ShowDialog(this);
+            }
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        #endregion
+
+        #region Tools menu
+
+        private void savesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenFolder(SavesFolder);
+        }
+
+        private void bethNETInstallationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Settings.IsValidFalloutShelterDirectory(Settings.FoSPath))
+            {
+                OpenFolder(Settings.FoSPath);
+            }
+            else
+            {
+                MessageBox.Show(this, "The game folder is not set. Set it in Tools > Settings.", "Fail", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        private void OpenFolder(string folder)
+        {
+            try
+            {
+                System.Diagnostics.Process.Start(folder);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, "Failed to open \"" + folder + "\": " + ex.Message, "Fail", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void checkForUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            UpdateChecker.CheckForUpdates(this);
+        }
+
+        private void androidRemoteEditdeprecatedToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(this, "Android remote edit is deprecated and no longer available.", "Android", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private void modConfigToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (var dialog = new ModConfigDialog())
+            {
+                dialog.ShowDialog(this);
+            }
+        }
+
+        private void itemDatabaseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ItemDB.ShowItemSelectorInManagerMode(this);
+        }
+
+        /// <summary>
+        /// Saving custom items reloads the catalogue, which makes a new item browser; the views
+        /// that show items are filled again from it.
+        /// </summary>
+        private void customItemsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            var browser = ItemDB.ItemDialog;
+            using (var dialog = new CustomItemsDialog())
+            {
+                dialog.ShowDialog(this);
+            }
+
+            if (browser != ItemDB.ItemDialog)
+            {
+                ItemDB.ItemDialog.ItemSelected += ItemDialog_ItemSelected;
+                if (_vault != null)
+                {
+                    _onLoading = true;
+                    InitDwellersTab(true);
+                    InitStorageTab();
+                    InitRecipesTab();
+                    _onLoading = false;
+                }
+            }
+        }
+
+        private void settingsToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            using (var dialog = new SettingsDialog())
+            {
+                dialog.ShowDialog(this);
+            }
+        }
+
+        private void layoutPlannerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (var dialog = new LayoutPlannerDialog())
+            {
+                dialog.ShowDialog(this);
+            }
+        }
+
+        #endregion
 
         private bool _onModified;
 

@@ -9,7 +9,7 @@ using FSSE.StringReplacer;
 
 namespace FSSEWinSimple
 {
-    public partial class EditScreen : Form, LayoutEditor.OnModificationListener
+    public partial class EditScreen : Form, FSSE.LayoutEditor.OnModificationListener
     {
         void btnCsvDwellers_Click(object sender, EventArgs e)
         {
@@ -694,6 +694,369 @@ namespace FSSEWinSimple
                         return;
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, "Error: " + ex.Message, "Fail", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Brings the task clock back to the game clock and moves tasks that start after it back
+        /// to start now, each keeping its length.
+        /// </summary>
+        void btnFixTimeglitch_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                double now = (double)_vault["timeMgr"]["time"];
+                var taskMgr = _vault["taskMgr"];
+                taskMgr["time"] = now;
+                int fixedTasks = 0;
+                foreach (var task in taskMgr["tasks"])
+                {
+                    double start = (double)task["startTime"];
+                    if (start > now)
+                    {
+                        task["endTime"] = (double)task["endTime"] - (start - now);
+                        task["startTime"] = now;
+                        fixedTasks++;
+                    }
+                }
+
+                OnModified = true;
+                MessageBox.Show(this, "Times resynced, " + fixedTasks + " tasks fixed.", "Ok", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, "Error: " + ex.Message, "Fail", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Raises the dweller id counter above every dweller's id and drops the ids of dwellers
+        /// that no longer exist from the rooms, the wasteland teams and the waiting line.
+        /// </summary>
+        void btnFixDwIDs_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                var dwellers = _vault["dwellers"];
+                var ids = dwellers["dwellers"].Select(d => (int)d["serializeId"]).ToList();
+                if (ids.Count > 0 && ids.Max() > (int)dwellers["id"])
+                {
+                    dwellers["id"] = ids.Max();
+                }
+
+                foreach (var room in _vault["vault"]["rooms"])
+                {
+                    room["dwellers"] = new JArray(room["dwellers"].Where(id => ids.Contains((int)id)));
+                }
+                foreach (var team in _vault["vault"]["wasteland"]["teams"])
+                {
+                    team["dwellers"] = new JArray(team["dwellers"].Where(id => ids.Contains((int)id)));
+                }
+                var waiting = _vault["dwellerSpawner"];
+                waiting["dwellersWaiting"] = new JArray(waiting["dwellersWaiting"].Where(w => ((string)w["charType"]).ToLower() != "dweller" || ids.Contains((int)w["dwellerId"])));
+
+                OnModified = true;
+                MessageBox.Show(this, "Dweller IDs fixed!", "Ok", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, "Error: " + ex.Message, "Fail", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Runs the change on every dweller, then refreshes the list once and tells.
+        /// </summary>
+        void ForAllDwellers(string done, params Action<JToken>[] changes)
+        {
+            try
+            {
+                foreach (var dweller in _vault["dwellers"]["dwellers"])
+                {
+                    foreach (var change in changes)
+                    {
+                        change(dweller);
+                    }
+                }
+
+                InitDwellersTab(true);
+                OnModified = true;
+                MessageBox.Show(this, done, "Ok", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, "Error: " + ex.Message, "Fail", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        static void Heal(JToken dweller)
+        {
+            dweller["health"]["healthValue"] = dweller["health"]["maxHealth"];
+        }
+
+        static void Cure(JToken dweller)
+        {
+            dweller["health"]["radiationValue"] = 0.0;
+        }
+
+        static void MaxSpecial(JToken dweller)
+        {
+            for (int i = 1; i <= 7; i++)
+            {
+                dweller["stats"]["stats"][i]["value"] = 10;
+                dweller["stats"]["stats"][i]["exp"] = (double)ItemDB.SPECIALXP[9];
+            }
+        }
+
+        static void MakeHappy(JToken dweller)
+        {
+            dweller["happiness"]["happinessValue"] = 100.0;
+        }
+
+        static void Level50(JToken dweller)
+        {
+            dweller["experience"]["currentLevel"] = 50;
+            dweller["experience"]["experienceValue"] = (double)ItemDB.XPValues[49];
+        }
+
+        /// <summary>
+        /// Heal all.
+        /// </summary>
+        void button1_Click(object sender, EventArgs e)
+        {
+            ForAllDwellers("All dwellers healed!", Heal);
+        }
+
+        /// <summary>
+        /// Cure all.
+        /// </summary>
+        void button2_Click_1(object sender, EventArgs e)
+        {
+            ForAllDwellers("All dwellers cured!", Cure);
+        }
+
+        void btnDwMaxSPEC_Click(object sender, EventArgs e)
+        {
+            ForAllDwellers("All SPECIAL stats maxed!", MaxSpecial);
+        }
+
+        void btnDwMaxHappy_Click(object sender, EventArgs e)
+        {
+            ForAllDwellers("All dwellers are happy!", MakeHappy);
+        }
+
+        void btnDwLvl50_Click(object sender, EventArgs e)
+        {
+            ForAllDwellers("All dwellers are level 50!", Level50);
+        }
+
+        /// <summary>
+        /// SUPER all: cure, heal, max SPECIAL, level 50 and 100% happy.
+        /// </summary>
+        void button3_Click(object sender, EventArgs e)
+        {
+            ForAllDwellers("All dwellers are super!", Cure, Heal, MaxSpecial, Level50, MakeHappy);
+        }
+
+        /// <summary>
+        /// Remove crap items (without junk).
+        /// </summary>
+        void button5_Click(object sender, EventArgs e)
+        {
+            RemoveCrapItems(false);
+        }
+
+        /// <summary>
+        /// Remove crap items (with junk).
+        /// </summary>
+        void button6_Click(object sender, EventArgs e)
+        {
+            RemoveCrapItems(true);
+        }
+
+        /// <summary>
+        /// Drops the common (Normal rarity) items from every team's loot; recipes stay, and junk
+        /// stays unless withJunk.
+        /// </summary>
+        void RemoveCrapItems(bool withJunk)
+        {
+            try
+            {
+                int removed = 0;
+                foreach (var team in _vault["vault"]["wasteland"]["teams"])
+                {
+                    var inv = team["teamEquipment"]["inventory"];
+                    var kept = new JArray();
+                    foreach (var it in inv["items"])
+                    {
+                        bool recipe = it["extraData"] != null && it["extraData"]["isRecipe"] != null && (bool)it["extraData"]["isRecipe"];
+                        bool junk = ((string)it["type"]).ToLower() == "junk";
+                        if (recipe || (junk && !withJunk) || ItemDB.GetItem(it).Rarity != ItemRarity.Normal)
+                            kept.Add(it);
+                        else
+                            removed++;
+                    }
+                    inv["items"] = kept;
+                }
+
+                OnModified = true;
+                MessageBox.Show(this, removed + " items removed!", "Ok", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, "Error: " + ex.Message, "Fail", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Every room type of the layout editor's palette becomes claimed, so it can be built.
+        /// </summary>
+        void btnUnlockAllRooms_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (_vault["unlockableMgr"] == null)
+                    _vault["unlockableMgr"] = new JObject();
+                var rooms = new JArray(FSSE.LayoutEditor.ImpostorData.RoomCatalog.GetSortedRoomNames().Where(FSSE.LayoutEditor.ImpostorData.RoomCatalog.HasImpostor));
+                _vault["unlockableMgr"]["completed"] = rooms;
+                _vault["unlockableMgr"]["claimed"] = rooms.DeepClone();
+                _vault["unlockableMgr"]["objectivesInProgress"] = new JArray();
+
+                OnModified = true;
+                MessageBox.Show(this, "All rooms unlocked!", "Ok", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, "Error: " + ex.Message, "Fail", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        void btnRemLocks_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                int count = ((JArray)_vault["vault"]["rocks"]).Count;
+                _vault["vault"]["rocks"] = new JArray();
+
+                OnModified = true;
+                MessageBox.Show(this, count + " rocks removed!", "Ok", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, "Error: " + ex.Message, "Fail", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Lists the objectives in progress by their id.
+        /// </summary>
+        void InitObjectives()
+        {
+            combObjs.Items.Clear();
+            var objectives = _vault["objectiveMgr"] != null ? _vault["objectiveMgr"]["objectivesInProgress"] : null;
+            if (objectives != null)
+            {
+                foreach (var objective in objectives)
+                {
+                    combObjs.Items.Add((string)objective["objectiveID"]);
+                }
+            }
+            combObjs.SelectedIndex = combObjs.Items.Count > 0 ? 0 : -1;
+        }
+
+        void btnCompObj_Click(object sender, EventArgs e)
+        {
+            if (combObjs.SelectedIndex < 0)
+            {
+                MessageBox.Show(this, "No objective selected.", "Objectives", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            CompleteObjectives(combObjs.SelectedIndex);
+        }
+
+        void btnCompObjAll_Click(object sender, EventArgs e)
+        {
+            CompleteObjectives(null);
+        }
+
+        /// <summary>
+        /// Marks the objective at index completed, or all of them when index is null.
+        /// </summary>
+        void CompleteObjectives(int? index)
+        {
+            try
+            {
+                var objectives = (JArray)_vault["objectiveMgr"]["objectivesInProgress"];
+                for (int i = 0; i < objectives.Count; i++)
+                {
+                    if (index == null || index == i)
+                        objectives[i]["completed"] = true;
+                }
+
+                OnModified = true;
+                MessageBox.Show(this, "Objectives completed!", "Ok", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, "Error: " + ex.Message, "Fail", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Brings back the dead dwellers of the wasteland teams at full health.
+        /// </summary>
+        void btnResDw_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                var explorers = _vault["vault"]["wasteland"]["teams"].SelectMany(t => t["dwellers"]).Select(id => (int)id).ToList();
+                int count = 0;
+                foreach (var dweller in _vault["dwellers"]["dwellers"])
+                {
+                    var health = dweller["health"];
+                    bool dead = (double)health["healthValue"] <= 0 || (dweller["deathTime"] != null && (double)dweller["deathTime"] != -1);
+                    if (explorers.Contains((int)dweller["serializeId"]) && dead)
+                    {
+                        health["healthValue"] = health["maxHealth"];
+                        health["permaDeath"] = false;
+                        dweller["deathTime"] = -1;
+                        count++;
+                    }
+                }
+
+                InitDwellersTab(true);
+                OnModified = true;
+                MessageBox.Show(this, count + " explorers resurrected!", "Ok", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, "Error: " + ex.Message, "Fail", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        void btnResHandy_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                int count = 0;
+                foreach (var actor in _vault["dwellers"]["actors"])
+                {
+                    if (actor["characterType"] != null && (int)actor["characterType"] == 2
+                        && ((actor["death"] != null && (bool)actor["death"]) || (int)actor["health"] <= 0))
+                    {
+                        actor["death"] = false;
+                        actor["health"] = 5000;
+                        count++;
+                    }
+                }
+
+                InitMrHandyTab();
+                OnModified = true;
+                MessageBox.Show(this, count + " MrHandys resurrected!", "Ok", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
             {

@@ -482,10 +482,17 @@ namespace FSSEWinSimple
 		/// </summary>
 		private void listWeapons_ColumnClick(object sender, ColumnClickEventArgs e)
 		{
-			ListView listView = (ListView)sender;
-			if (listView.Tag == null || e.Column != (int)listView.Tag)
+			ItemSelectorDialog.SortByColumn((ListView)sender, e.Column);
+		}
+
+		/// <summary>
+		/// The column sort of the browser's lists, shared with the main window's lists.
+		/// </summary>
+		internal static void SortByColumn(ListView listView, int column)
+		{
+			if (listView.Tag == null || column != (int)listView.Tag)
 			{
-				listView.Tag = e.Column;
+				listView.Tag = column;
 				listView.Sorting = SortOrder.Descending;
 			}
 			else if (listView.Sorting == SortOrder.Ascending)
@@ -497,14 +504,14 @@ namespace FSSEWinSimple
 				listView.Sorting = SortOrder.Ascending;
 			}
 			ListViewItemComparer.CompareMode mode = ListViewItemComparer.CompareMode.String;
-			string text = (string)listView.Columns[e.Column].Tag;
+			string text = (string)listView.Columns[column].Tag;
 			if (!string.IsNullOrEmpty(text))
 			{
 				Enum.TryParse<ListViewItemComparer.CompareMode>(text, out mode);
 			}
 			listView.Sort();
 			// Assigning ListViewItemSorter re-sorts the list with the new comparer.
-			listView.ListViewItemSorter = new ListViewItemComparer(e.Column, listView.Sorting, mode);
+			listView.ListViewItemSorter = new ListViewItemComparer(column, listView.Sorting, mode);
 		}
 
 		/// <summary>

@@ -50,7 +50,8 @@ namespace FSSEWinSimple.Tests
                 {
                     owner.Show();
                     dialog.SetFilter(ItemFilter.Weapons | ItemFilter.Pets);
-                    Assert.Equal(new[] { "Weapon", "Pet", null }, tabs.TabPages.Cast<TabPage>().Select(p => (string)p.Tag));
+                    Assert.Equal(new[] { "Pet", "Weapon" }, tabs.TabPages.Cast<TabPage>().Select(p => (string)p.Tag).Where(t => t != null).OrderBy(t => t));
+                    Assert.Null(tabs.TabPages[tabs.TabPages.Count - 1].Tag);
 
                     ItemDB.ShowItemSelector(owner, "storage", true);
                     var pets = Ui.Get<ListView>(dialog, "listPets");

@@ -1,0 +1,521 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace FSSEWinSimple.Tests
+{
+    /// <summary>
+    /// The main window as Program.Main starts it, driven through its menus, tabs and buttons on
+    /// saves the tests write.
+    /// </summary>
+    public class MainWindowTests : IDisposable
+    {
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "fsse-" + Guid.NewGuid().ToString("N"));
+
+        public MainWindowTests()
+        {
+            Directory.CreateDirectory(_folder);
+            EditScreen.SavesFolder = _folder;
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_folder, true);
+        }
+
+        /// <summary>
+        /// Opens the window with the test vault loaded through File > Vault #1, runs the test, and
+        /// closes the window without saving.
+        /// </summary>
+        private void WithVault(Action<EditScreen> test, JObject vault = null)
+        {
+            Ui.Run(() =>
+            {
+                Ui.LoadCatalogue();
+                TestVault.Write(vault ?? TestVault.Make(), Path.Combine(_folder, "Vault1.sav"));
+                var screen = new EditScreen();
+                screen.Show();
+                try
+                {
+                    Menu(screen, "vault1ToolStripMenuItem").PerformClick();
+                    test(screen);
+                }
+                finally
+                {
+                    // Closing the window lets the shared item browser close for good, as the
+                    // program ends then; the next test still needs it.
+                    Ui.Answering(screen.Close, Ui.Reply(DialogResult.No));
+                    screen.Dispose();
+                    ItemDB.ItemDialog.CloseDialog = false;
+                }
+            });
+        }
+
+        private static ToolStripMenuItem Menu(EditScreen screen, string name)
+        {
+            return Ui.Get<ToolStripMenuItem>(screen, name);
+        }
+
+        private static JToken Vault(EditScreen screen)
+        {
+            return Ui.Get<JToken>(screen, "_vault");
+        }
+
+        private static void Press(EditScreen screen, string button)
+        {
+            Ui.Click(Ui.Get<Button>(screen, button));
+        }
+
+        /// <summary>
+        /// Brings a tab to the front, as a click on it does, and returns one of its controls.
+        /// </summary>
+        private static T ShowTab<T>(EditScreen screen, string tab, string control)
+        {
+            Ui.Get<TabControl>(screen, "tabs").SelectedTab = Ui.Get<TabPage>(screen, tab);
+            return Ui.Get<T>(screen, control);
+        }
+
+        private static List<string> Column(ListView list, int column)
+        {
+            return list.Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToList();
+        }
+
+        [Fact]
+        public void TheWindowStartsWiredToTheLayoutEditorAndTheItemBrowser()
+        {
+            Ui.Run(() =>
+            {
+                Ui.LoadCatalogue();
+                using (var screen = new EditScreen())
+                {
+                    screen.Show();
+                    var layout = Ui.Get<FSSE.LayoutEditor.LayoutEditorControl>(screen, "layoutEditorControl");
+                    Assert.Equal("FSSE v" + EditScreen.EditorVersion, screen.Text);
+                    Assert.Same(screen, layout.ModificationListener);
+                    Assert.Same(Settings.AdditionalSettings, layout.Settings);
+                    Assert.Equal(EditScreen.EditorVersion, layout.RenderVersion);
+                    Assert.False(Ui.Get<TabControl>(screen, "tabs").Enabled);
+                    Assert.False(Menu(screen, "saveToolStripMenuItem").Enabled);
+                }
+            });
+        }
+
+        [Fact]
+        public void AVaultOpensEditsAndSavesBack()
+        {
+            WithVault(screen =>
+            {
+                Assert.True(Ui.Get<TabControl>(screen, "tabs").Enabled);
+                Assert.Equal(500, Ui.Get<NumericUpDown>(screen, "numCaps").Value);
+                Assert.DoesNotContain("*", screen.Text);
+
+                Ui.Get<NumericUpDown>(screen, "numCaps").Value = 12345;
+                Assert.EndsWith("*", screen.Text);
+                Menu(screen, "saveToolStripMenuItem").PerformClick();
+
+                Assert.DoesNotContain("*", screen.Text);
+                string text = File.ReadAllText(Path.Combine(_folder, "Vault1.sav"));
+                Assert.Equal(12345.0, (double)TestVault.Read(Path.Combine(_folder, "Vault1.sav"))["vault"]["storage"]["resources"]["Nuka"]);
+                Assert.DoesNotContain("\n", NorvaRia.MsCommonToolset.Library.StringCipher.Decrypt(text, TestVault.PassPhrase));
+            });
+        }
+
+        [Fact]
+        public void SteamAndWin10VaultsOpenFromTheirFolders()
+        {
+            string steam = Path.Combine(_folder, "steam");
+            string win10 = Path.Combine(_folder, "win10", "user");
+            Directory.CreateDirectory(steam);
+            Directory.CreateDirectory(win10);
+            var vault = TestVault.Make();
+            vault["vault"]["VaultName"] = "007";
+            TestVault.Write(vault, Path.Combine(steam, "Vault2.sav"));
+            vault["vault"]["VaultName"] = "012";
+            TestVault.Write(vault, Path.Combine(win10, "Vault5.sav"));
+            Settings.SteamGamePath = steam;
+            Settings.Win10SavesPath = Path.Combine(_folder, "win10");
+            try
+            {
+                WithVault(screen =>
+                {
+                    Menu(screen, "steam2ToolStripMenuItem").PerformClick();
+                    Assert.Equal(7, Ui.Get<NumericUpDown>(screen, "numVault").Value);
+
+                    var said = Ui.Answering(Menu(screen, "discoverWin10VaultsToolStripMenuItem").PerformClick, Ui.Reply(DialogResult.OK));
+                    Assert.Equal("Found 1 Win10 vaults.", said.Single());
+                    var win10Item = Menu(screen, "win10Vault1ToolStripMenuItem");
+                    Assert.Equal("Win10 Vault #5", win10Item.Text);
+                    Assert.False(Menu(screen, "win10Vault2ToolStripMenuItem").Enabled);
+                    win10Item.PerformClick();
+                    Assert.Equal(12, Ui.Get<NumericUpDown>(screen, "numVault").Value);
+                });
+            }
+            finally
+            {
+                Settings.SteamGamePath = Settings.Win10SavesPath = string.Empty;
+            }
+        }
+
+        [Fact]
+        public void OpenFileAndSaveAsGoThroughFileDialogs()
+        {
+            string other = Path.Combine(_folder, "other.sav");
+            string copy = Path.Combine(_folder, "copy.sav");
+            var vault = TestVault.Make();
+            vault["vault"]["VaultName"] = "321";
+            TestVault.Write(vault, other);
+            WithVault(screen =>
+            {
+                Ui.Answering(Menu(screen, "openFileToolStripMenuItem").PerformClick, Ui.ChooseFile(other));
+                Assert.Equal(321, Ui.Get<NumericUpDown>(screen, "numVault").Value);
+
+                Ui.Answering(Menu(screen, "saveAsToolStripMenuItem").PerformClick, Ui.ChooseFile(copy));
+                Assert.Equal("321", (string)TestVault.Read(copy)["vault"]["VaultName"]);
+                Assert.Equal(copy, Ui.Get<string>(screen, "_vaultFile"));
+            });
+        }
+
+        [Fact]
+        public void AMissingOrUnreadableFileGivesAMessageAndKeepsTheOpenVault()
+        {
+            File.WriteAllText(Path.Combine(_folder, "Vault3.sav"), "this is no save");
+            WithVault(screen =>
+            {
+                var vault = Vault(screen);
+                var said = Ui.Answering(Menu(screen, "vault2ToolStripMenuItem").PerformClick, Ui.Reply(DialogResult.OK));
+                Assert.StartsWith("File not found: ", said.Single());
+                said = Ui.Answering(Menu(screen, "vault3ToolStripMenuItem").PerformClick, Ui.Reply(DialogResult.OK));
+                Assert.StartsWith("Failed to read the vault: ", said.Single());
+                Assert.Same(vault, Vault(screen));
+            });
+        }
+
+        [Fact]
+        public void UnsavedChangesAreAskedAboutBeforeTheyAreLost()
+        {
+            WithVault(screen =>
+            {
+                Ui.Get<NumericUpDown>(screen, "numFood").Value = 77;
+
+                var said = Ui.Answering(Menu(screen, "closeVaultToolStripMenuItem").PerformClick, Ui.Reply(DialogResult.Cancel));
+                Assert.Equal("The vault has unsaved changes. Save them?", said.Single());
+                Assert.NotNull(Vault(screen));
+
+                Ui.Answering(() => Assert.False(CloseWindow(screen)), Ui.Reply(DialogResult.Cancel));
+                Assert.True(screen.Visible);
+
+                Ui.Answering(Menu(screen, "closeVaultToolStripMenuItem").PerformClick, Ui.Reply(DialogResult.Yes));
+                Assert.Null(Vault(screen));
+                Assert.False(Ui.Get<TabControl>(screen, "tabs").Enabled);
+                Assert.Equal(77.0, (double)TestVault.Read(Path.Combine(_folder, "Vault1.sav"))["vault"]["storage"]["resources"]["Food"]);
+            });
+        }
+
+        private static bool CloseWindow(EditScreen screen)
+        {
+            screen.Close();
+            return !screen.Visible;
+        }
+
+        [Fact]
+        public void ExitClosesTheWindowAndLetsTheItemBrowserClose()
+        {
+            Ui.Run(() =>
+            {
+                Ui.LoadCatalogue();
+                var screen = new EditScreen();
+                screen.Show();
+                Menu(screen, "exitToolStripMenuItem").PerformClick();
+                Assert.True(screen.IsDisposed || !screen.Visible);
+                Assert.True(ItemDB.ItemDialog.CloseDialog);
+                ItemDB.ItemDialog.CloseDialog = false;
+            });
+        }
+
+        [Fact]
+        public void CtrlSSavesAndKeysReachTheLayoutOnlyOnItsTab()
+        {
+            WithVault(screen =>
+            {
+                Ui.Get<NumericUpDown>(screen, "numWater").Value = 5;
+                var layout = Ui.Get<FSSE.LayoutEditor.LayoutEditorControl>(screen, "layoutEditorControl");
+                var keyDown = typeof(Form).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+                keyDown.Invoke(screen, new object[] { new KeyEventArgs(Keys.Control | Keys.S) });
+                Assert.DoesNotContain("*", screen.Text);
+                Assert.Equal(5.0, (double)TestVault.Read(Path.Combine(_folder, "Vault1.sav"))["vault"]["storage"]["resources"]["Water"]);
+
+                keyDown.Invoke(screen, new object[] { new KeyEventArgs(Keys.ControlKey | Keys.Control) });
+                Assert.False(Ui.Get<bool>(layout, "_controlKey"));
+                var tabs = Ui.Get<TabControl>(screen, "tabs");
+                tabs.SelectedTab = Ui.Get<TabPage>(screen, "tabLayout");
+                keyDown.Invoke(screen, new object[] { new KeyEventArgs(Keys.ControlKey | Keys.Control) });
+                Assert.True(Ui.Get<bool>(layout, "_controlKey"));
+            });
+        }
+
+        [Fact]
+        public void TheVaultTabShowsTheVaultAndWritesTypedOrSteppedValues()
+        {
+            WithVault(screen =>
+            {
+                Assert.Equal(42, Ui.Get<NumericUpDown>(screen, "numVault").Value);
+                Assert.False(Ui.Get<CheckBox>(screen, "cbVaultSurvival").Checked);
+                Assert.Equal("v1.14.2", Ui.Get<Label>(screen, "lblSaveGameVer").Text);
+                Assert.Equal("0.00:16:40", Ui.Get<Label>(screen, "lblGameTime").Text);
+                Assert.Equal(new DateTime(2017, 7, 14, 2, 40, 0, DateTimeKind.Utc), Ui.Get<DateTimePicker>(screen, "dtGameBegin").Value.ToUniversalTime());
+                Assert.Equal(2, Ui.Get<NumericUpDown>(screen, "numLSimple").Value);
+                Assert.Equal(1, Ui.Get<NumericUpDown>(screen, "numLPet").Value);
+
+                var vault = Vault(screen)["vault"];
+                var caps = Ui.Get<NumericUpDown>(screen, "numCaps");
+                caps.Text = "250000";
+                typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(caps, new object[] { new KeyEventArgs(Keys.D0) });
+                Assert.Equal(250000.0, (double)vault["storage"]["resources"]["Nuka"]);
+
+                Ui.Get<NumericUpDown>(screen, "numLHandy").Value = 2;
+                Assert.Equal(new[] { 0, 0, 1, 1, 2 }, vault["LunchBoxesByType"].Select(t => (int)t));
+                Assert.Equal(5, (int)vault["LunchBoxesCount"]);
+                Assert.Equal(2.0, (double)vault["storage"]["resources"]["MrHandy"]);
+
+                Ui.Get<NumericUpDown>(screen, "numVault").Value = 7;
+                Ui.Get<CheckBox>(screen, "cbVaultSurvival").Checked = true;
+                Ui.Get<DateTimePicker>(screen, "dtGameBegin").Value = new DateTime(2020, 1, 1, 0, 0, 0, DateTimeKind.Utc).ToLocalTime();
+                Assert.Equal("007", (string)vault["VaultName"]);
+                Assert.Equal("Survival", (string)vault["VaultMode"]);
+                Assert.Equal(1577836800000L, (long)Vault(screen)["timeMgr"]["timeGameBegin"]);
+            });
+        }
+
+        [Fact]
+        public void TheToolsMenuOpensEachTool()
+        {
+            WithVault(screen =>
+            {
+                string Closing(Form form)
+                {
+                    form.Close();
+                    return form.GetType().Name;
+                }
+
+                var opened = new List<string>();
+                foreach (var item in new[] { "settingsToolStripMenuItem1", "customItemsToolStripMenuItem", "modConfigToolStripMenuItem", "layoutPlannerToolStripMenuItem", "backupRestoreToolStripMenuItem" })
+                {
+                    opened.AddRange(Ui.Answering(Menu(screen, item).PerformClick, Closing));
+                }
+                Assert.Equal(new[] { "SettingsDialog", "CustomItemsDialog", "ModConfigDialog", "LayoutPlannerDialog", "BackupRestoreDialog_OLD" }, opened);
+
+                Menu(screen, "itemDatabaseToolStripMenuItem").PerformClick();
+                Assert.True(ItemDB.ItemDialog.Visible);
+                Assert.True(Ui.Get<Button>(ItemDB.ItemDialog, "btnClose").Visible);
+                Ui.Click(Ui.Get<Button>(ItemDB.ItemDialog, "btnClose"));
+
+                var said = new List<string>();
+                foreach (var item in new[] { "androidRemoteEditdeprecatedToolStripMenuItem", "checkForUpdatesToolStripMenuItem", "savesToolStripMenuItem", "bethNETInstallationToolStripMenuItem" })
+                {
+                    said.AddRange(Ui.Answering(Menu(screen, item).PerformClick, Ui.Reply(DialogResult.OK)));
+                }
+                Assert.StartsWith("Android remote edit is deprecated", said[0]);
+                Assert.Equal(4, said.Count);
+                Assert.StartsWith("The game folder is not set", said[3]);
+            });
+        }
+
+        [Fact]
+        public void TheDwellerListShowsEveryColumnAndSorts()
+        {
+            var vault = TestVault.Make();
+            vault["dwellers"]["dwellers"][1]["experience"]["currentLevel"] = 12;
+            vault["dwellers"]["dwellers"][1]["equipedWeapon"]["id"] = "Shotgun_3";
+            WithVault(screen =>
+            {
+                var list = ShowTab<ListView>(screen, "tabsDwellers", "listDwellers");
+                Assert.Equal(19, list.Columns.Count);
+                Assert.Equal(new[] { "Bob Last", "Normal", "12", "105/105", "100", "0", "Male", "1", "1", "1", "1", "1", "1", "1", "Fine Shotgun", "9 - 14", "Vault Suit", "Rex, Collie", "LivingQuarters" },
+                    list.Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
+                Assert.Equal(new[] { "LivingQuarters", "LivingQuarters", "Waiting" }, Column(list, 18));
+
+                var click = typeof(ListView).GetMethod("OnColumnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                click.Invoke(list, new object[] { new ColumnClickEventArgs(2) });
+                Assert.Equal("12", list.Items[list.Items.Count - 1].SubItems[2].Text);
+                click.Invoke(list, new object[] { new ColumnClickEventArgs(2) });
+                Assert.Equal("12", list.Items[0].SubItems[2].Text);
+            }, vault);
+        }
+
+        [Fact]
+        public void NewAndRandomDwellersJoinTheWaitingLineUntilItIsFull()
+        {
+            WithVault(screen =>
+            {
+                var vault = Vault(screen);
+                Press(screen, "btnNewDweller");
+                Press(screen, "btnRandomDweller");
+
+                var added = vault["dwellers"]["dwellers"].Skip(3).ToList();
+                Assert.Equal(new[] { 4, 5 }, added.Select(d => (int)d["serializeId"]));
+                Assert.Equal("First", (string)added[0]["name"]);
+                Assert.All(added[1]["stats"]["stats"].Skip(1), st => Assert.InRange((int)st["value"], 1, 10));
+                Assert.Contains((string)added[1]["hair"], ItemDB.GetLookData((int)added[1]["gender"]).Hairs.Keys);
+                Assert.Equal(5, Ui.Get<ListView>(screen, "listDwellers").Items.Count);
+                Assert.Equal(new[] { 3, 4, 5 }, vault["dwellerSpawner"]["dwellersWaiting"].Select(w => (int)w["dwellerId"]));
+
+                for (int i = 0; i < 8; i++)
+                {
+                    Press(screen, "btnNewDweller");
+                }
+                var said = Ui.Answering(() => Press(screen, "btnNewDweller"), Ui.Reply(DialogResult.OK));
+                Assert.Equal("The waiting line is full!", said.Single());
+                Assert.Equal(11, vault["dwellerSpawner"]["dwellersWaiting"].Count());
+            });
+        }
+
+        [Fact]
+        public void SelectedDwellersAreRemovedOrSentToCoffeeBreak()
+        {
+            WithVault(screen =>
+            {
+                var vault = Vault(screen);
+                var list = ShowTab<ListView>(screen, "tabsDwellers", "listDwellers");
+                list.Items[1].Selected = true;
+                Assert.True(Ui.Get<Button>(screen, "btnDwCoffeeBreak").Enabled);
+                Ui.Answering(() => Press(screen, "btnDwCoffeeBreak"), Ui.Reply(DialogResult.OK));
+                Assert.Equal(new[] { 1 }, vault["vault"]["rooms"][0]["dwellers"].Select(t => (int)t));
+                Assert.Single(vault["vault"]["rooms"][0]["slots"]);
+                Assert.False((bool)vault["dwellers"]["dwellers"][1]["assigned"]);
+                Assert.Equal("", list.Items[1].SubItems[18].Text);
+
+                list.Items[0].Selected = true;
+                Ui.Answering(Ui.Get<ToolStripMenuItem>(screen, "sendToCoffeeBreakToolStripMenuItem").PerformClick, Ui.Reply(DialogResult.OK));
+                Assert.Empty(vault["vault"]["rooms"][0]["dwellers"]);
+
+                Ui.Answering(() => Press(screen, "btnDwellerRem"), Ui.Reply(DialogResult.No));
+                Assert.Equal(3, vault["dwellers"]["dwellers"].Count());
+                Ui.Answering(() => Press(screen, "btnDwellerRem"), Ui.Reply(DialogResult.Yes));
+                Assert.Equal(new[] { 3 }, vault["dwellers"]["dwellers"].Select(d => (int)d["serializeId"]));
+                Assert.DoesNotContain(vault["dwellers"]["actors"], a => (int)a["characterType"] == 3);
+
+                list.Items[0].Selected = true;
+                Ui.Answering(Ui.Get<ToolStripMenuItem>(screen, "removeToolStripMenuItem").PerformClick, Ui.Reply(DialogResult.Yes));
+                Assert.Empty(vault["dwellers"]["dwellers"]);
+                Assert.Empty(list.Items);
+                Assert.EndsWith("*", screen.Text);
+            });
+        }
+
+        [Fact]
+        public void StorageGroupsItemsAndEditsTheirCount()
+        {
+            WithVault(screen =>
+            {
+                var items = (JArray)Vault(screen)["vault"]["inventory"]["items"];
+                var list = ShowTab<ListView>(screen, "tabsStorage", "listVaultStorage");
+                Assert.Equal(new[] { "Fist", "Duct Tape", "Tom (Tabby)" }, Column(list, 1));
+                Assert.Equal(new[] { "2", "1", "1" }, Column(list, 3));
+                Assert.Equal("Normal, Cat, Happiness, 0.5->1.5, Happiness 1", list.Items[2].SubItems[4].Text);
+
+                list.Items[2].Selected = true;
+                Assert.True(Ui.Get<Button>(screen, "btnStorageEditPet").Enabled);
+                Assert.False(Ui.Get<GroupBox>(screen, "groupVaultStorageNum").Enabled);
+                list.Items[2].Selected = false;
+                list.Items[0].Selected = true;
+                var count = Ui.Get<NumericUpDown>(screen, "numStorageItem");
+                Assert.Equal(2, count.Value);
+                count.Value = 5;
+                Assert.Equal(5, items.Count(i => (string)i["id"] == "Fist"));
+                count.Value = 1;
+                Assert.Single(items, i => (string)i["id"] == "Fist");
+                Assert.Equal("1", list.Items[0].SubItems[3].Text);
+
+                Press(screen, "btnStorageRemove");
+                Assert.DoesNotContain(items, i => (string)i["id"] == "Fist");
+                Assert.Equal(2, list.Items.Count);
+
+                var click = typeof(ListView).GetMethod("OnColumnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                click.Invoke(list, new object[] { new ColumnClickEventArgs(1) });
+                Assert.Equal(new[] { "Tom (Tabby)", "Duct Tape" }, Column(list, 1));
+            });
+        }
+
+        [Fact]
+        public void AddItemTakesTheBrowsersChoiceWithItsCount()
+        {
+            WithVault(screen =>
+            {
+                var items = Vault(screen)["vault"]["inventory"]["items"];
+                Press(screen, "btnAddStorage");
+                var browser = ItemDB.ItemDialog;
+                Assert.True(browser.Visible);
+                Ui.Get<TabControl>(browser, "tabs").SelectedTab = Ui.Get<TabPage>(browser, "tabPT");
+                Ui.Get<ListView>(browser, "listPets").Items[1].Selected = true;
+                browser.SelectedCount = 2;
+                Ui.Click(Ui.Get<Button>(browser, "btnOK"));
+
+                var pets = items.Where(i => (string)i["id"] == "husky_r").ToList();
+                Assert.Equal(2, pets.Count);
+                Assert.Equal("Pet", (string)pets[0]["type"]);
+                Assert.Equal("Health", (string)pets[0]["extraData"]["bonus"]);
+                Assert.Contains((string)pets[0]["extraData"]["uniqueName"], ItemDB.PetNamePool[PetType.Dog]);
+                Assert.Equal(5, Ui.Get<ListView>(screen, "listVaultStorage").Items.Count);
+            });
+        }
+
+        [Fact]
+        public void ImportReadsWhatExportStorageWrote()
+        {
+            string csv = Path.Combine(_folder, "storage.csv");
+            var vault = TestVault.Make();
+            vault["vault"]["inventory"]["items"][3]["extraData"]["uniqueName"] = "Tom, \"the\" cat";
+            WithVault(screen =>
+            {
+                var said = Ui.Answering(() => Press(screen, "btnCsvStorage"), Ui.ChooseFile(csv), Ui.Reply(DialogResult.OK));
+                Assert.Equal("CSV saved to: \"" + csv + "\"", said[1]);
+                var items = (JArray)Vault(screen)["vault"]["inventory"]["items"];
+                var before = items.DeepClone();
+
+                said = Ui.Answering(() => Press(screen, "btnImportStorage"), Ui.ChooseFile(csv), Ui.Reply(DialogResult.OK));
+                Assert.Equal("4 items imported!", said[1]);
+                Assert.Equal(8, items.Count);
+                Assert.True(JToken.DeepEquals(before[3], items[7]));
+                Assert.Equal("4", Ui.Get<ListView>(screen, "listVaultStorage").Items[0].SubItems[3].Text);
+
+                File.WriteAllText(csv, "ItemID,Type,PetType,PetBonusType,PetBonusValue,PetName\r\nx,Pet,Cat,Damage,lots,Bad\r\n");
+                said = Ui.Answering(() => Press(screen, "btnImportStorage"), Ui.ChooseFile(csv), Ui.Reply(DialogResult.OK));
+                Assert.StartsWith("Failed to import: ", said[1]);
+                Assert.Equal(8, items.Count);
+            }, vault);
+        }
+
+        [Fact]
+        public void QuestsRecipesMrHandysAndLayoutAreFilledAndWriteBack()
+        {
+            WithVault(screen =>
+            {
+                var vault = Vault(screen);
+                var quests = Ui.Get<ListBox>(screen, "listCompletedQuests");
+                Assert.Equal(new[] { "First Steps (q_first_steps)", "q_gone" }, quests.Items.Cast<object>().Select(o => o.ToString()));
+                Assert.Equal("q_lost_and_found", Ui.Get<Controls.QuestPickerControl>(screen, "questPickerStandalone").QuestID);
+                quests.SelectedIndex = 1;
+                Press(screen, "btnCquestRemove");
+                Assert.Equal(new[] { "q_first_steps" }, vault["completedQuestDataManager"]["completedQuests"].Select(t => (string)t));
+
+                var recipes = Ui.Get<CheckedListBox>(screen, "cbListRecipes");
+                Assert.Equal(new[] { "Fine Shotgun", "Lab Coat", "Rusty Pistol", "Sturdy Vault Suit" }, recipes.Items.Cast<object>().Select(o => o.ToString()));
+                Assert.Equal(new[] { "Rusty Pistol" }, recipes.CheckedItems.Cast<object>().Select(o => o.ToString()));
+                recipes.SetItemChecked(1, true);
+                Assert.Equal(new[] { "labcoat_1", "Pistol_1" }, vault["survivalW"]["recipes"].Select(t => (string)t).OrderBy(t => t));
+
+                var handys = Ui.Get<ListView>(screen, "listHandy");
+                Assert.Equal("2. row, \"LivingQuarters\"", handys.Items[0].SubItems[2].Text);
+
+                var layout = Ui.Get<FSSE.LayoutEditor.LayoutEditorControl>(screen, "layoutEditorControl");
+                Assert.Same(vault["vault"]["rooms"], Ui.Get<JArray>(layout, "_roomArray"));
+                Assert.Single(Ui.Get<List<FSSE.LayoutEditor.RoomControl>>(layout, "_roomControls"));
+            });
+        }
+    }
+}
