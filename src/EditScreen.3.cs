@@ -336,6 +336,12 @@ namespace FSSEWinSimple
 
         private void OpenFolder(string folder)
         {
+            if (!Directory.Exists(folder))
+            {
+                MessageBox.Show(this, "Folder not found: \"" + folder + "\"", "Fail", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
             try
             {
                 System.Diagnostics.Process.Start(folder);

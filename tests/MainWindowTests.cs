@@ -315,12 +315,14 @@ namespace FSSEWinSimple.Tests
                 Ui.Click(Ui.Get<Button>(ItemDB.ItemDialog, "btnClose"));
 
                 var said = new List<string>();
+                EditScreen.SavesFolder = Path.Combine(_folder, "missing");
                 foreach (var item in new[] { "androidRemoteEditdeprecatedToolStripMenuItem", "checkForUpdatesToolStripMenuItem", "savesToolStripMenuItem", "bethNETInstallationToolStripMenuItem" })
                 {
                     said.AddRange(Ui.Answering(Menu(screen, item).PerformClick, Ui.Reply(DialogResult.OK)));
                 }
                 Assert.StartsWith("Android remote edit is deprecated", said[0]);
                 Assert.Equal(4, said.Count);
+                Assert.Equal("Folder not found: \"" + EditScreen.SavesFolder + "\"", said[2]);
                 Assert.StartsWith("The game folder is not set", said[3]);
             });
         }
@@ -516,6 +518,294 @@ namespace FSSEWinSimple.Tests
                 Assert.Same(vault["vault"]["rooms"], Ui.Get<JArray>(layout, "_roomArray"));
                 Assert.Single(Ui.Get<List<FSSE.LayoutEditor.RoomControl>>(layout, "_roomControls"));
             });
+        }
+
+        /// <summary>
+        /// An answer that fills a dialog of the program and presses its OK button.
+        /// </summary>
+        private static Func<Form, string> Confirm(Action<Form> fill)
+        {
+            return form =>
+            {
+                fill(form);
+                Ui.Click(Ui.Get<Button>(form, form.GetType().GetField("btnOK", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) != null ? "btnOK" : "btnClose"));
+                return form.GetType().Name;
+            };
+        }
+
+        [Fact]
+        public void TheDwellerDialogsEditRenameAddAndShowRelations()
+        {
+            WithVault(screen =>
+            {
+                var vault = Vault(screen);
+                var list = ShowTab<ListView>(screen, "tabsDwellers", "listDwellers");
+                list.Items[0].Selected = true;
+                var doubleClick = typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                Ui.Answering(() => doubleClick.Invoke(list, new object[] { EventArgs.Empty }), Confirm(f => Ui.Get<TextBox>(f, "tbName").Text = "Anna"));
+                Assert.Equal("Anna", (string)vault["dwellers"]["dwellers"][0]["name"]);
+                Assert.Equal("Anna Last", list.Items[0].Text);
+                Assert.True(list.Items[0].Selected);
+
+                Ui.Answering(Ui.Get<ToolStripMenuItem>(screen, "editToolStripMenuItem").PerformClick, Confirm(f => Ui.Get<NumericUpDown>(f, "numLevel").Value = 20));
+                Assert.Equal(20, (int)vault["dwellers"]["dwellers"][0]["experience"]["currentLevel"]);
+
+                var parents = new List<string>();
+                list.Items[0].Selected = false;
+                list.Items[2].Selected = true;
+                Ui.Answering(() => Press(screen, "btnFamilyTree"), Confirm(f => parents.AddRange(Ui.Get<ListBox>(f, "listParents").Items.Cast<object>().Select(o => o.ToString()))));
+                Assert.Equal(2, parents.Count);
+
+                Ui.Answering(() => Press(screen, "btnDwellerRename"), Confirm(f =>
+                {
+                    Ui.Get<TextBox>(f, "tbFind").Text = "Last";
+                    Ui.Get<TextBox>(f, "tbReplace").Text = "Vault";
+                }));
+                Assert.Equal(new[] { "Last", "Last", "Vault" }, vault["dwellers"]["dwellers"].Select(d => (string)d["lastName"]));
+
+                Ui.Answering(() => Press(screen, "btnNewNamedDweller"), Confirm(f => Ui.Get<ListView>(f, "listDwellers").Items.Cast<ListViewItem>().First(i => i.Text.Contains("Gus")).Selected = true));
+                Assert.Equal("Gus Marlow", list.Items[3].Text);
+                Assert.Equal("Waiting", list.Items[3].SubItems[18].Text);
+            });
+        }
+
+        [Fact]
+        public void EditPetRenamesAStoragePet()
+        {
+            WithVault(screen =>
+            {
+                var list = ShowTab<ListView>(screen, "tabsStorage", "listVaultStorage");
+                list.Items[2].Selected = true;
+                Ui.Answering(() => Press(screen, "btnStorageEditPet"), Confirm(f => Ui.Get<TextBox>(f, "tbName").Text = "Felix"));
+                Assert.Equal("Felix", (string)Vault(screen)["vault"]["inventory"]["items"][3]["extraData"]["uniqueName"]);
+                Assert.Equal("Felix (Tabby)", list.Items[2].SubItems[1].Text);
+            });
+        }
+
+        [Fact]
+        public void TheLayoutPlannerStartsANewPlanAndSavesAndLoadsIt()
+        {
+            string plan = Path.Combine(_folder, "my.plan");
+            WithVault(screen =>
+            {
+                var rooms = new List<int>();
+                Ui.Answering(Menu(screen, "layoutPlannerToolStripMenuItem").PerformClick, form =>
+                {
+                    var layout = Ui.Get<FSSE.LayoutEditor.LayoutEditorControl>(form, "layoutEditorControl");
+                    rooms.Add(Ui.Get<JArray>(layout, "_roomArray").Count);
+                    Ui.Answering(() => Ui.Click(Ui.Get<Button>(layout, "btnSaveAs")), Ui.ChooseFile(plan));
+                    layout.LoadRoomsFromJSONArray(new JArray());
+                    Ui.Answering(() => Ui.Click(Ui.Get<Button>(layout, "btnLoadPlan")), Ui.ChooseFile(plan));
+                    rooms.Add(Ui.Get<JArray>(layout, "_roomArray").Count);
+                    form.Close();
+                    return "";
+                });
+                Assert.Equal(new[] { 2, 2 }, rooms);
+                Assert.True(File.Exists(plan));
+                Assert.Single(Vault(screen)["vault"]["rooms"]);
+            });
+        }
+
+        /// <summary>
+        /// Presses a Tools tab button and answers its message; returns the message.
+        /// </summary>
+        private static string Tool(EditScreen screen, string button)
+        {
+            return Ui.Answering(() => Press(screen, button), Ui.Reply(DialogResult.OK)).Single();
+        }
+
+        [Fact]
+        public void TheDwellerToolsChangeEveryDweller()
+        {
+            var vault = TestVault.Make();
+            foreach (var d in vault["dwellers"]["dwellers"])
+            {
+                d["health"]["healthValue"] = 40.0;
+                d["health"]["radiationValue"] = 30.0;
+                d["happiness"]["happinessValue"] = 10.0;
+            }
+            WithVault(screen =>
+            {
+                var dwellers = Vault(screen)["dwellers"]["dwellers"];
+                Assert.Equal("All dwellers healed!", Tool(screen, "button1"));
+                Assert.All(dwellers, d => Assert.Equal(105.0, (double)d["health"]["healthValue"]));
+                Tool(screen, "button2");
+                Assert.All(dwellers, d => Assert.Equal(0.0, (double)d["health"]["radiationValue"]));
+                Tool(screen, "btnDwMaxSPEC");
+                Assert.All(dwellers, d => Assert.Equal(new[] { 1, 10, 10, 10, 10, 10, 10, 10 }, d["stats"]["stats"].Select(st => (int)st["value"])));
+                Tool(screen, "btnDwMaxHappy");
+                Assert.All(dwellers, d => Assert.Equal(100.0, (double)d["happiness"]["happinessValue"]));
+                Tool(screen, "btnDwLvl50");
+                Assert.All(dwellers, d => Assert.Equal(2916000.0, (double)d["experience"]["experienceValue"]));
+                Assert.Equal("50", Ui.Get<ListView>(screen, "listDwellers").Items[0].SubItems[2].Text);
+
+                dwellers[0]["health"]["radiationValue"] = 5.0;
+                dwellers[0]["experience"]["currentLevel"] = 3;
+                Assert.Equal("All dwellers are super!", Tool(screen, "button3"));
+                Assert.Equal(0.0, (double)dwellers[0]["health"]["radiationValue"]);
+                Assert.Equal(50, (int)dwellers[0]["experience"]["currentLevel"]);
+
+                Ui.Get<RadioButton>(screen, "rbMaxHpFixed").Checked = true;
+                Ui.Get<NumericUpDown>(screen, "numMaxHpFixed").Value = 10;
+                Tool(screen, "btnRecalculateMaxHP");
+                Assert.Equal(472.5, (double)dwellers[0]["health"]["maxHealth"]);
+            }, vault);
+        }
+
+        [Fact]
+        public void TheFixToolsResyncTimesAndDwellerIds()
+        {
+            var vault = TestVault.Make();
+            vault["dwellers"]["id"] = 1;
+            vault["vault"]["rooms"][0]["dwellers"] = new JArray(1, 2, 9);
+            vault["dwellerSpawner"]["dwellersWaiting"].Last.AddAfterSelf(JObject.Parse("{'charType':'Dweller','dwellerId':9}"));
+            vault["happinessManager"]["vault"] = JArray.Parse("[{'type':-5},{'type':2}]");
+            WithVault(screen =>
+            {
+                var v = Vault(screen);
+                Assert.Equal("Times resynced, 1 tasks fixed.", Tool(screen, "btnFixTimeglitch"));
+                Assert.Equal(1000.0, (double)v["taskMgr"]["time"]);
+                Assert.Equal(new[] { 1000.0, 1100.0 }, new[] { (double)v["taskMgr"]["tasks"][0]["startTime"], (double)v["taskMgr"]["tasks"][0]["endTime"] });
+                Assert.Equal(100.0, (double)v["taskMgr"]["tasks"][1]["startTime"]);
+
+                Tool(screen, "btnFixDwIDs");
+                Assert.Equal(3, (int)v["dwellers"]["id"]);
+                Assert.Equal(new[] { 1, 2 }, v["vault"]["rooms"][0]["dwellers"].Select(t => (int)t));
+                Assert.Equal(new[] { 3 }, v["dwellerSpawner"]["dwellersWaiting"].Select(w => (int)w["dwellerId"]));
+
+                Assert.Equal("Happiness fixed!", Tool(screen, "btnFixHappiness"));
+                Assert.Equal(new[] { 2 }, v["happinessManager"]["vault"].Select(t => (int)t["type"]));
+            }, vault);
+        }
+
+        [Fact]
+        public void TheExplorerToolsCleanTeamsAndBringThemHome()
+        {
+            var vault = TestVault.Make();
+            vault["dwellers"]["dwellers"][2]["health"]["healthValue"] = 0.0;
+            vault["dwellers"]["dwellers"][2]["deathTime"] = 555.0;
+            WithVault(screen =>
+            {
+                var team = Vault(screen)["vault"]["wasteland"]["teams"][0];
+                var loot = new Func<IEnumerable<string>>(() => team["teamEquipment"]["inventory"]["items"].Select(i => (string)i["id"]));
+                Assert.Equal("1 items removed!", Tool(screen, "button5"));
+                Assert.Equal(new[] { "Junk_DuctTape", "BBGun", "Shotgun_3" }, loot());
+                Tool(screen, "button6");
+                Assert.Equal(new[] { "BBGun", "Shotgun_3" }, loot());
+                Tool(screen, "btnQuestTeamRemoveExceptRecipes");
+                Assert.Equal(new[] { "BBGun" }, loot());
+
+                Ui.Get<NumericUpDown>(screen, "numWastelandTeamStims").Value = 25;
+                Tool(screen, "btnSetWastelandTeamRes");
+                Assert.Equal(25, (int)team["teamEquipment"]["storage"]["resources"]["StimPack"]);
+                Tool(screen, "btnQuestTeamRemovePickedDwellers");
+                Assert.Empty(team["teamEquipment"]["dwellers"]);
+
+                Assert.Equal("1 explorers resurrected!", Tool(screen, "btnResDw"));
+                var cid = Vault(screen)["dwellers"]["dwellers"][2];
+                Assert.Equal(105.0, (double)cid["health"]["healthValue"]);
+                Assert.Equal(-1, (int)cid["deathTime"]);
+
+                Assert.Equal("Returned 1 explorers to vault!", Tool(screen, "btnReturnExpToVault"));
+                Assert.Equal("ReturnedToVault", (string)team["status"]);
+            }, vault);
+        }
+
+        [Fact]
+        public void TheMiscToolsUnlockClearAndComplete()
+        {
+            var vault = TestVault.Make();
+            vault["vault"]["rooms"][0]["type"] = "Entrance";
+            vault["vault"]["emergencyData"] = JObject.Parse("{'randomEventTaskId':4,'active':true,'kind':'fire'}");
+            vault["vault"]["Achievements"] = JObject.Parse("{'objectivesInProgress':[{'completed':false}]}");
+            vault["dwellers"]["actors"][1]["health"] = 0;
+            vault["dwellers"]["actors"][1]["death"] = true;
+            WithVault(screen =>
+            {
+                var v = Vault(screen);
+                Tool(screen, "btnUnlockAllRooms");
+                Assert.Contains("LivingQuarters", v["unlockableMgr"]["claimed"].Select(t => (string)t));
+                Assert.DoesNotContain("Entrance", v["unlockableMgr"]["claimed"].Select(t => (string)t));
+                Assert.Equal("2 rocks removed!", Tool(screen, "btnRemLocks"));
+                Assert.Empty(v["vault"]["rocks"]);
+
+                Assert.Equal(new[] { "Collect100Caps", "Equip3Weapons" }, Ui.Get<ComboBox>(screen, "combObjs").Items.Cast<string>());
+                Ui.Get<ComboBox>(screen, "combObjs").SelectedIndex = 1;
+                Tool(screen, "btnCompObj");
+                Assert.Equal(new[] { false, true }, v["objectiveMgr"]["objectivesInProgress"].Select(o => (bool)o["completed"]));
+                Tool(screen, "btnCompObjAll");
+                Assert.All(v["objectiveMgr"]["objectivesInProgress"], o => Assert.True((bool)o["completed"]));
+
+                Press(screen, "btnAch");
+                Assert.True((bool)v["vault"]["Achievements"]["objectivesInProgress"][0]["completed"]);
+                Tool(screen, "btnVaultDoorMax");
+                Assert.Equal(3, (int)v["vault"]["rooms"][0]["level"]);
+                Tool(screen, "btnVaultDoorDown");
+                Assert.Equal(1, (int)v["vault"]["rooms"][0]["level"]);
+                Tool(screen, "btnIncidentsStop");
+                Assert.Equal("{\"randomEventTaskId\":4,\"active\":false}", v["vault"]["emergencyData"].ToString(Newtonsoft.Json.Formatting.None));
+
+                Assert.Equal("All entries unlocked!", Tool(screen, "btnVDSGUnlockAll"));
+                Assert.Equal(new[] { "OLegendGus", "ORareTess" }, v["survivalW"]["dwellers"].Select(t => (string)t));
+                Assert.Equal(6, v["survivalW"]["breeds"].Count());
+
+                Assert.Equal("1 MrHandys resurrected!", Tool(screen, "btnResHandy"));
+                Assert.Equal(5000, (int)v["dwellers"]["actors"][1]["health"]);
+                Assert.Equal("5000/5000", Ui.Get<ListView>(screen, "listHandy").Items[0].SubItems[3].Text);
+            }, vault);
+        }
+
+        [Fact]
+        public void TheBreedingToolsFinishTheirTasks()
+        {
+            var vault = TestVault.Make();
+            var room = vault["vault"]["rooms"][0];
+            room["currentState"] = JObject.Parse("{'breedingTaskId':1}");
+            room["partners"][0]["t"] = 2;
+            room["children"] = JArray.Parse("[{'taskID':1}]");
+            vault["dwellers"]["dwellers"][0]["pregnant"] = true;
+            WithVault(screen =>
+            {
+                var tasks = Vault(screen)["taskMgr"]["tasks"];
+                Assert.Equal("Done for 1 relations.", Tool(screen, "btnBreed"));
+                Assert.Equal(901.0, (double)tasks[0]["endTime"]);
+                Assert.Equal("Done for 1 dwellers.", Tool(screen, "btnHaveBabies"));
+                Assert.Equal(901.0, (double)tasks[1]["endTime"]);
+                Assert.Equal("Done for 1 dwellers.", Tool(screen, "btnGrowAllChildren"));
+                Assert.Equal("Done for 1 dwellers.", Tool(screen, "btnAbortAllChildren"));
+                Assert.False((bool)Vault(screen)["dwellers"]["dwellers"][0]["pregnant"]);
+            }, vault);
+        }
+
+        [Fact]
+        public void CsvAndJsonExportsWriteTheVaultAndJsonImportReplacesIt()
+        {
+            var vault = TestVault.Make();
+            vault["StatsWindow"] = JObject.Parse("{'vaultData':{'daysPlayed':12,'collectedRes':{'Food':3.5,'previousVResources':{}}}}");
+            WithVault(screen =>
+            {
+                string dwellersCsv = Path.Combine(_folder, "d.csv"), statsCsv = Path.Combine(_folder, "s.csv"), json = Path.Combine(_folder, "v.json");
+                Ui.Answering(() => Press(screen, "btnCsvDwellers"), Ui.ChooseFile(dwellersCsv), Ui.Reply(DialogResult.OK));
+                var rows = File.ReadAllLines(dwellersCsv);
+                Assert.Equal(4, rows.Length);
+                Assert.Equal(33, CSV.SplitRow(rows[0]).Count);
+                Assert.Equal(new[] { "3", "Cid", "Last" }, CSV.SplitRow(rows[3]).Take(3));
+                Assert.Equal("collie_c", CSV.SplitRow(rows[2])[20]);
+
+                Ui.Answering(() => Press(screen, "btnCsvVaultStats"), Ui.ChooseFile(statsCsv), Ui.Reply(DialogResult.OK));
+                Assert.Equal(new[] { "Name,Value", "daysPlayed,12", "Food,3.5" }, File.ReadAllLines(statsCsv));
+
+                Ui.Answering(() => Press(screen, "btnExport"), Ui.ChooseFile(json), Ui.Reply(DialogResult.OK));
+                var exported = JObject.Parse(File.ReadAllText(json));
+                Assert.True(JToken.DeepEquals(Vault(screen), exported));
+
+                exported["vault"]["VaultName"] = "999";
+                File.WriteAllText(json, exported.ToString());
+                var said = Ui.Answering(() => Press(screen, "btnImport"), Ui.ChooseFile(json), Ui.Reply(DialogResult.OK));
+                Assert.Equal("JSON imported successfully!", said[1]);
+                Assert.Equal(999, Ui.Get<NumericUpDown>(screen, "numVault").Value);
+                Assert.EndsWith("*", screen.Text);
+            }, vault);
         }
     }
 }
