@@ -22,13 +22,13 @@ namespace FSSEWinSimple
             {
                 var vault = _vault["vault"];
                 var res = vault["storage"]["resources"];
-                foreach (var num in new[] { numCaps, numFood, numEnergy, numWater, numStimpacks, numRadaways, numQuantum })
+                foreach (var num in _resourceBoxes)
                 {
                     num.Value = res[(string)num.Tag] != null ? (decimal)(double)res[(string)num.Tag] : 0;
                 }
 
                 var boxes = vault["LunchBoxesByType"] != null ? vault["LunchBoxesByType"].Select(t => (int)t).ToList() : new List<int>();
-                foreach (var num in new[] { numLSimple, numLHandy, numLPet, numLStarter })
+                foreach (var num in _lunchboxBoxes)
                 {
                     num.Value = boxes.Count(b => b == Convert.ToInt32(num.Tag));
                 }
@@ -121,7 +121,7 @@ namespace FSSEWinSimple
 
             var boxes = new JArray();
             var counts = new int[4];
-            foreach (var num in new[] { numLSimple, numLHandy, numLPet, numLStarter })
+            foreach (var num in _lunchboxBoxes)
             {
                 int kind = Convert.ToInt32(num.Tag);
                 counts[kind] = (int)(num == changed ? count : num.Value);

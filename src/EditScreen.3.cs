@@ -42,12 +42,20 @@ namespace FSSEWinSimple
         private bool _onLoading;
         private Dictionary<ItemBase, bool> _recipesList = new Dictionary<ItemBase, bool>();
         private bool _suspendRecipeCommit;
+        /// <summary>
+        /// The Vault tab's boxes for the storage resources and for the lunchbox kinds; their Tags
+        /// name the resource key and the lunchbox code.
+        /// </summary>
+        private NumericUpDown[] _resourceBoxes;
+        private NumericUpDown[] _lunchboxBoxes;
 
         public EditScreen()
         {
             InitializeComponent();
+            _resourceBoxes = new[] { numCaps, numFood, numEnergy, numWater, numStimpacks, numRadaways, numQuantum };
+            _lunchboxBoxes = new[] { numLSimple, numLHandy, numLPet, numLStarter };
             // The designer leaves these at 100; real saves hold far more caps and food.
-            foreach (var num in new[] { numCaps, numFood, numEnergy, numWater, numStimpacks, numRadaways, numQuantum, numLSimple, numLHandy, numLPet, numLStarter })
+            foreach (var num in _resourceBoxes.Concat(_lunchboxBoxes))
             {
                 num.Maximum = 999999999;
             }

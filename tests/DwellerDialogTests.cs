@@ -25,9 +25,7 @@ namespace FSSEWinSimple.Tests
 
         private static JToken Dweller(int id, string name, int parent1 = -1, int parent2 = -1, int partner = -1)
         {
-            JToken d = JToken.Parse(EditScreen.emptyDwellerJSON);
-            d["serializeId"] = id;
-            d["name"] = name;
+            JToken d = TestVault.Dweller(id, name, 1);
             d["relations"]["ascendants"][0] = parent1;
             d["relations"]["ascendants"][1] = parent2;
             d["relations"]["partner"] = partner;
