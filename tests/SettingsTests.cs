@@ -82,7 +82,12 @@ namespace FSSEWinSimple.Tests
             Assert.DoesNotContain("vault", text);
             Assert.Equal(json, StringCipher.Decrypt(text, pass));
             Assert.Equal(pass, StringCipher.GeneratePassPhrase("PlayerData"));
-            Assert.ThrowsAny<System.Exception>(() => StringCipher.Decrypt(text, StringCipher.GeneratePassPhrase("Other")));
+            // AES-CBC with a wrong key fails its padding check, except about once in 256 keys,
+            // when it yields garbage instead; either way the save's text is not given back.
+            string other;
+            try { other = StringCipher.Decrypt(text, StringCipher.GeneratePassPhrase("Other")); }
+            catch (System.Security.Cryptography.CryptographicException) { other = null; }
+            Assert.NotEqual(json, other);
         }
     }
 }
