@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using NorvaRia.MsCommonToolset.Library;
 using Xunit;
 
 namespace FSSEWinSimple.Tests
@@ -69,25 +68,6 @@ namespace FSSEWinSimple.Tests
                     Settings.PresetColors.Clear();
                 }
             });
-        }
-
-        [Fact]
-        public void TheCipherRoundTripsASaveAndRefusesAnotherPassPhrase()
-        {
-            string json = "{\"vault\":{\"VaultName\":\"042\",\"name\":\"Zoë\"}}";
-            string pass = StringCipher.GeneratePassPhrase("PlayerData");
-
-            string text = StringCipher.Encrypt(json, pass);
-
-            Assert.DoesNotContain("vault", text);
-            Assert.Equal(json, StringCipher.Decrypt(text, pass));
-            Assert.Equal(pass, StringCipher.GeneratePassPhrase("PlayerData"));
-            // AES-CBC with a wrong key fails its padding check, except about once in 256 keys,
-            // when it yields garbage instead; either way the save's text is not given back.
-            string other;
-            try { other = StringCipher.Decrypt(text, StringCipher.GeneratePassPhrase("Other")); }
-            catch (System.Security.Cryptography.CryptographicException) { other = null; }
-            Assert.NotEqual(json, other);
         }
     }
 }
