@@ -128,6 +128,7 @@ namespace FSSEWinSimple
         /// </summary>
         private bool SaveVault(string path)
         {
+            TakeTypedValues();
             try
             {
                 File.WriteAllText(path, StringCipher.Encrypt(_vault.ToString(Formatting.None), _passPhrase));
@@ -148,6 +149,7 @@ namespace FSSEWinSimple
         /// </summary>
         private bool ConfirmUnsaved()
         {
+            TakeTypedValues();
             if (_vault == null || !OnModified)
             {
                 return true;
@@ -161,6 +163,22 @@ namespace FSSEWinSimple
                     return true;
                 default:
                     return false;
+            }
+        }
+
+        /// <summary>
+        /// Takes a number still being typed into a Vault-tab box into its Value, whose
+        /// ValueChanged writes it. Mono raises no KeyUp on these boxes, and may not take a box's
+        /// first typed text even when it loses focus.
+        /// </summary>
+        private void TakeTypedValues()
+        {
+            if (_vault != null)
+            {
+                foreach (var num in _resourceBoxes.Concat(_lunchboxBoxes).Concat(new[] { numVault }))
+                {
+                    num.Value = TypedValue(num);
+                }
             }
         }
 

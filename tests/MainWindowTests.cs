@@ -199,7 +199,9 @@ namespace FSSEWinSimple.Tests
         {
             WithVault(screen =>
             {
-                Ui.Get<NumericUpDown>(screen, "numFood").Value = 77;
+                // Typed and not left: only a save or close takes the boxes' text.
+                Type(screen, "numFood", "77");
+                Type(screen, "numLStarter", "1");
 
                 var said = Ui.Answering(Menu(screen, "closeVaultToolStripMenuItem").PerformClick, Ui.Reply(DialogResult.Cancel));
                 Assert.Equal("The vault has unsaved changes. Save them?", said.Single());
@@ -211,8 +213,18 @@ namespace FSSEWinSimple.Tests
                 Ui.Answering(Menu(screen, "closeVaultToolStripMenuItem").PerformClick, Ui.Reply(DialogResult.Yes));
                 Assert.Null(Vault(screen));
                 Assert.False(Ui.Get<TabControl>(screen, "tabs").Enabled);
-                Assert.Equal(77.0, (double)TestVault.Read(Path.Combine(_folder, "Vault1.sav"))["vault"]["storage"]["resources"]["Food"]);
+                var saved = TestVault.Read(Path.Combine(_folder, "Vault1.sav"))["vault"];
+                Assert.Equal(77.0, (double)saved["storage"]["resources"]["Food"]);
+                Assert.Equal(4, (int)saved["LunchBoxesCount"]);
             });
+        }
+
+        /// <summary>
+        /// Types into a number box's text box, as keys do, without leaving the box.
+        /// </summary>
+        private static void Type(EditScreen screen, string box, string text)
+        {
+            Ui.Get<NumericUpDown>(screen, box).Controls.OfType<TextBox>().Single().Text = text;
         }
 
         private static bool CloseWindow(EditScreen screen)
@@ -241,7 +253,7 @@ namespace FSSEWinSimple.Tests
         {
             WithVault(screen =>
             {
-                Ui.Get<NumericUpDown>(screen, "numWater").Value = 5;
+                Type(screen, "numWater", "5");
                 var layout = Ui.Get<FSSE.LayoutEditor.LayoutEditorControl>(screen, "layoutEditorControl");
                 var keyDown = typeof(Form).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
