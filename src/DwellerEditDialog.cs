@@ -192,6 +192,11 @@ namespace FSSEWinSimple
             // ShowItemSelector shows the None button again, so it is hidden afterwards.
             ItemDB.ShowItemSelector(this, tag, false);
             ItemDB.ItemDialog.SetNoneEnable(tag == "dwellerPet");
+            // Mono disables every window already made when this modal dialog opens, the hidden
+            // browser too, below its Enabled, and keeps it behind: enabled anew and raised.
+            ItemDB.ItemDialog.Enabled = false;
+            ItemDB.ItemDialog.Enabled = true;
+            ItemDB.ItemDialog.BringToFront();
         }
 
         private void ItemDialog_ItemSelected(ItemBase item, int count, object tag)

@@ -398,6 +398,7 @@ namespace FSSEWinSimple
 
         private void itemDatabaseToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            ItemDB.ItemDialog.SetFilter(ItemFilter.Weapons | ItemFilter.Outfits | ItemFilter.Pets | ItemFilter.Junk);
             ItemDB.ShowItemSelectorInManagerMode(this);
         }
 

@@ -582,6 +582,35 @@ namespace FSSEWinSimple.Tests
         }
 
         [Fact]
+        public void TheDwellerEditorsItemBrowserTakesInputEveryTimeAndItemDatabaseListsEveryKind()
+        {
+            WithVault(screen =>
+            {
+                var browser = ItemDB.ItemDialog;
+                Press(screen, "btnAddStorage");
+                Ui.Click(Ui.Get<Button>(browser, "btnCancel"));
+                var list = ShowTab<ListView>(screen, "tabsDwellers", "listDwellers");
+                list.Items[0].Selected = true;
+                bool takesInput = false;
+                Ui.Answering(Ui.Get<ToolStripMenuItem>(screen, "editToolStripMenuItem").PerformClick, Confirm(f =>
+                {
+                    Ui.Click(Ui.Get<Button>(f, "btnWeapon"));
+                    // Mono disables a window below Control.Enabled, in its windowing layer.
+                    var xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+                    takesInput = (bool)xplat.GetMethod("IsEnabled", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { browser.Handle });
+                    browser.SelectedItem = ItemDB.WeaponByID["Shotgun_3"];
+                    Ui.Click(Ui.Get<Button>(browser, "btnOK"));
+                }));
+                Assert.True(takesInput);
+                Assert.Equal("Shotgun_3", (string)Vault(screen)["dwellers"]["dwellers"][0]["equipedWeapon"]["id"]);
+
+                Menu(screen, "itemDatabaseToolStripMenuItem").PerformClick();
+                Assert.Equal(new[] { "tabWP", "tabOF", "tabPT", "tabJK" }, Ui.Get<TabControl>(browser, "tabs").TabPages.Cast<TabPage>().Select(t => t.Name));
+                Ui.Click(Ui.Get<Button>(browser, "btnClose"));
+            });
+        }
+
+        [Fact]
         public void EditPetRenamesAStoragePet()
         {
             WithVault(screen =>
