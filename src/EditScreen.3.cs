@@ -370,7 +370,15 @@ namespace FSSEWinSimple
 
             try
             {
-                System.Diagnostics.Process.Start(folder);
+                // Mono can't shell-open a folder; on Linux the desktop's opener takes it.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + folder + "\"") { UseShellExecute = false });
+                }
+                else
+                {
+                    System.Diagnostics.Process.Start(folder);
+                }
             }
             catch (Exception ex)
             {

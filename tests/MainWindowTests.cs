@@ -326,6 +326,27 @@ namespace FSSEWinSimple.Tests
                 Assert.True(Ui.Get<Button>(ItemDB.ItemDialog, "btnClose").Visible);
                 Ui.Click(Ui.Get<Button>(ItemDB.ItemDialog, "btnClose"));
 
+                // A stand-in for the desktop's opener, first on the PATH, writes down the folder.
+                string openerLog = Path.Combine(_folder, "opener.log");
+                File.WriteAllText(Path.Combine(_folder, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"$0.tmp\" && mv \"$0.tmp\" '" + openerLog + "'\n");
+                System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(_folder, "xdg-open")).WaitForExit();
+                string path = Environment.GetEnvironmentVariable("PATH");
+                Environment.SetEnvironmentVariable("PATH", _folder + ":" + path);
+                EditScreen.SavesFolder = Directory.CreateDirectory(Path.Combine(_folder, "My Games")).FullName;
+                try
+                {
+                    Assert.Empty(Ui.Answering(Menu(screen, "savesToolStripMenuItem").PerformClick, Ui.Reply(DialogResult.OK)));
+                    for (int i = 0; i < 100 && !File.Exists(openerLog); i++)
+                    {
+                        System.Threading.Thread.Sleep(50);
+                    }
+                    Assert.Equal(EditScreen.SavesFolder, File.ReadAllText(openerLog).Trim());
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PATH", path);
+                }
+
                 var said = new List<string>();
                 EditScreen.SavesFolder = Path.Combine(_folder, "missing");
                 foreach (var item in new[] { "androidRemoteEditdeprecatedToolStripMenuItem", "checkForUpdatesToolStripMenuItem", "savesToolStripMenuItem", "bethNETInstallationToolStripMenuItem" })
