@@ -51,6 +51,7 @@ namespace FSSEWinSimple
             this.cbSrcVault = new System.Windows.Forms.ComboBox();
             this.cbTrgVault = new System.Windows.Forms.ComboBox();
             this.label4 = new System.Windows.Forms.Label();
+            this.btnTransfer = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.groupBox3.SuspendLayout();
@@ -305,10 +306,21 @@ namespace FSSEWinSimple
             this.label4.TabIndex = 5;
             this.label4.Text = "Target vault:";
             // 
+            // btnTransfer
+            // 
+            this.btnTransfer.Location = new System.Drawing.Point(1125, 193);
+            this.btnTransfer.Name = "btnTransfer";
+            this.btnTransfer.Size = new System.Drawing.Size(116, 30);
+            this.btnTransfer.TabIndex = 7;
+            this.btnTransfer.Text = "Transfer";
+            this.btnTransfer.UseVisualStyleBackColor = true;
+            this.btnTransfer.Click += new System.EventHandler(this.btnTransfer_Click);
+            // 
             // BackupRestoreDialog
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1407, 649);
+            this.Controls.Add(this.btnTransfer);
             this.Controls.Add(this.cbTrgVault);
             this.Controls.Add(this.label4);
             this.Controls.Add(this.cbSrcVault);
@@ -354,5 +366,6 @@ namespace FSSEWinSimple
         private System.Windows.Forms.ComboBox cbSrcVault;
         private System.Windows.Forms.ComboBox cbTrgVault;
         private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Button btnTransfer;
     }
 }

@@ -316,6 +316,55 @@ namespace FSSEWinSimple
             }
         }
 
+        /// <summary>
+        /// The save of a transfer list's entry: Beth.NET #N is VaultN.sav in the saves folder,
+        /// Steam #N the same name in the Steam folder, as File > Steam #N opens it, and Win10 #N
+        /// the Nth Win10 vault found. Null for no entry or a Win10 slot with no vault.
+        /// </summary>
+        private string TransferPath(int index)
+        {
+            if (index < 0)
+            {
+                return null;
+            }
+            if (index < 3)
+            {
+                return _vaults[index];
+            }
+            if (index < 6)
+            {
+                return Path.Combine(Settings.SteamGamePath, "Vault" + (index - 2) + ".sav");
+            }
+            return _win10Vaults[index - 6];
+        }
+
+        private void btnTransfer_Click(object sender, EventArgs e)
+        {
+            string source = TransferPath(cbSrcVault.SelectedIndex);
+            string target = TransferPath(cbTrgVault.SelectedIndex);
+            if (!File.Exists(source))
+            {
+                MessageBox.Show(this, "Source vault not found: \"" + cbSrcVault.Text + "\"", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            // Path.GetDirectoryName gives null for no target and "" for a Steam vault with no
+            // Steam folder set; neither exists.
+            if (target == source || !Directory.Exists(Path.GetDirectoryName(target)))
+            {
+                MessageBox.Show(this, "Choose a target vault other than the source, in a folder that exists.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (File.Exists(target) && MessageBox.Show(this, "Are you sure want to transfer \"" + cbSrcVault.Text + "\" to \"" + cbTrgVault.Text + "\"? This overwrites your current save at the target slot!", "Are you sure?", MessageBoxButtons.YesNo, MessageBoxIcon.Question)
+                != DialogResult.Yes)
+            {
+                return;
+            }
+
+            File.Copy(source, target, true);
+            CheckButtonEnables();
+            MessageBox.Show(this, "Done!", "Vault transferred", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
         private void listBackups_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Category separators are plain strings, so only a BackupItem can enable Restore.

@@ -361,6 +361,55 @@ namespace FSSEWinSimple.Tests
         }
 
         [Fact]
+        public void TransferCopiesAVaultOverAnotherAfterAskingAndRefusesAMissingSourceOrTheSameTarget()
+        {
+            string steam = Path.Combine(_folder, "steam");
+            Directory.CreateDirectory(steam);
+            File.WriteAllText(Path.Combine(steam, "Vault2.sav"), "old");
+            try
+            {
+                WithVault(screen =>
+                {
+                    Settings.SteamGamePath = steam;
+                    var seen = new List<string>();
+                    var said = Ui.Answering(Menu(screen, "backupRestoreToolStripMenuItem").PerformClick, form =>
+                    {
+                        void Transfer(int source, int target)
+                        {
+                            Ui.Get<ComboBox>(form, "cbSrcVault").SelectedIndex = source;
+                            Ui.Get<ComboBox>(form, "cbTrgVault").SelectedIndex = target;
+                            Ui.Click(Ui.Get<Button>(form, "btnTransfer"));
+                        }
+
+                        Transfer(1, 0);
+                        Transfer(0, 0);
+                        Transfer(0, 4);
+                        seen.Add(File.ReadAllText(Path.Combine(steam, "Vault2.sav")));
+                        Transfer(0, 4);
+                        seen.Add(Ui.Get<Button>(form, "bkpV2").Enabled.ToString());
+                        Transfer(0, 1);
+                        seen.Add(Ui.Get<Button>(form, "bkpV2").Enabled.ToString());
+                        form.Close();
+                        return "closed";
+                    }, Ui.Reply(DialogResult.OK), Ui.Reply(DialogResult.OK), Ui.Reply(DialogResult.No), Ui.Reply(DialogResult.Yes), Ui.Reply(DialogResult.OK), Ui.Reply(DialogResult.OK));
+
+                    Assert.Equal("Source vault not found: \"Beth.NET - Vault #2\"", said[0]);
+                    Assert.StartsWith("Choose a target vault other than the source", said[1]);
+                    Assert.Equal("Are you sure want to transfer \"Beth.NET - Vault #1\" to \"Steam - Vault #2\"? This overwrites your current save at the target slot!", said[2]);
+                    Assert.Equal(new[] { "Done!", "Done!", "closed" }, said.Skip(4));
+                    Assert.Equal(new[] { "old", "False", "True" }, seen);
+                    byte[] vault1 = File.ReadAllBytes(Path.Combine(_folder, "Vault1.sav"));
+                    Assert.Equal(vault1, File.ReadAllBytes(Path.Combine(steam, "Vault2.sav")));
+                    Assert.Equal(vault1, File.ReadAllBytes(Path.Combine(_folder, "Vault2.sav")));
+                });
+            }
+            finally
+            {
+                Settings.SteamGamePath = string.Empty;
+            }
+        }
+
+        [Fact]
         public void TheDwellerListShowsEveryColumnAndSorts()
         {
             var vault = TestVault.Make();
