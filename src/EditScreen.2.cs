@@ -410,7 +410,7 @@ namespace FSSEWinSimple
         }
 
         /// <summary>
-        /// Takes the selected dwellers out of their rooms and room slots, unassigned.
+        /// Takes the selected dwellers out of their rooms, room slots and partner pairs, unassigned.
         /// </summary>
         private void SendSelectedToCoffeeBreak()
         {
@@ -424,6 +424,10 @@ namespace FSSEWinSimple
                     if (room["slots"] != null)
                     {
                         room["slots"] = new JArray(room["slots"].Where(slot => !(slot is JObject && slot["dwellerID"] != null && ids.Contains((int)slot["dwellerID"]))));
+                    }
+                    if (room["partners"] != null)
+                    {
+                        room["partners"] = new JArray(room["partners"].Where(pair => !ids.Contains((int)pair["m"]) && !ids.Contains((int)pair["f"])));
                     }
                 }
                 foreach (var dweller in dwellers)

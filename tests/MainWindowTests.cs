@@ -470,6 +470,7 @@ namespace FSSEWinSimple.Tests
                 Ui.Answering(() => Press(screen, "btnDwCoffeeBreak"), Ui.Reply(DialogResult.OK));
                 Assert.Equal(new[] { 1 }, vault["vault"]["rooms"][0]["dwellers"].Select(t => (int)t));
                 Assert.Single(vault["vault"]["rooms"][0]["slots"]);
+                Assert.Empty(vault["vault"]["rooms"][0]["partners"]);
                 Assert.False((bool)vault["dwellers"]["dwellers"][1]["assigned"]);
                 Assert.Equal("", list.Items[1].SubItems[18].Text);
 
