@@ -124,11 +124,16 @@ namespace FSSEWinSimple
         }
 
         /// <summary>
-        /// Writes the vault as compact JSON, encrypted as the game stores it. False when it failed.
+        /// Writes the vault as compact JSON, encrypted as the game stores it, after asking when rooms
+        /// on the Layout tab overlap. False when it failed or the user cancelled.
         /// </summary>
         private bool SaveVault(string path)
         {
             TakeTypedValues();
+            if (layoutEditorControl.CheckRoomOverlaps() && MessageBox.Show(this, "Some rooms on the Layout tab overlap. Save anyway?", "Overlapping rooms", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+            {
+                return false;
+            }
             try
             {
                 File.WriteAllText(path, StringCipher.Encrypt(_vault.ToString(Formatting.None), _passPhrase));

@@ -248,6 +248,8 @@ namespace FSSEWinSimple.Tests
         {
             WithEditor(e =>
             {
+                var host = new Host();
+                e.ModificationListener = host;
                 var cost = Get<Label>(e, "lblBuildCost");
                 Brush(e, "LivingQuarters", new Point(3, 1));
                 Assert.Equal("100", cost.Text);
@@ -260,6 +262,12 @@ namespace FSSEWinSimple.Tests
                 Assert.Equal("1.850", cost.Text);
                 Ui.Click(Get<Button>(e, "btnRemoveRoom"));
                 Assert.Equal("100", cost.Text);
+
+                Click(e, Room(e, "LivingQuarters"));
+                int told = host.Modified;
+                Get<ToolStripMenuItem>(e, "level3ToolStripMenuItem").PerformClick();
+                Assert.Equal("1.700", cost.Text);
+                Assert.True(host.Modified > told);
             });
         }
 
@@ -271,6 +279,9 @@ namespace FSSEWinSimple.Tests
                 Brush(e, "Diner", new Point(3, 1));
                 Assert.False(e.CheckRoomOverlaps());
                 Brush(e, "Storage", new Point(4, 0));
+                Assert.True(e.CheckRoomOverlaps());
+
+                Plan(e, "Diner 3 1 1 1", "Diner 3 1 1 1");
                 Assert.True(e.CheckRoomOverlaps());
             });
         }

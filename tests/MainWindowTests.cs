@@ -603,6 +603,25 @@ namespace FSSEWinSimple.Tests
             });
         }
 
+        [Fact]
+        public void SavingAsksFirstWhenRoomsOnTheLayoutTabOverlap()
+        {
+            string path = Path.Combine(_folder, "Vault1.sav");
+            string copy = Path.Combine(_folder, "copy.sav");
+            var vault = TestVault.Make();
+            ((JArray)vault["vault"]["rooms"]).Add(JObject.Parse("{'deserializeID':8,'type':'LivingQuarters','class':'Misc','row':1,'col':10,'level':1,'mergeLevel':1,'dwellers':[],'mrHandyList':[]}"));
+            WithVault(screen =>
+            {
+                string before = File.ReadAllText(path);
+                var said = Ui.Answering(Menu(screen, "saveToolStripMenuItem").PerformClick, Ui.Reply(DialogResult.No));
+                Assert.Equal("Some rooms on the Layout tab overlap. Save anyway?", said.Single());
+                Assert.Equal(before, File.ReadAllText(path));
+
+                Ui.Answering(Menu(screen, "saveAsToolStripMenuItem").PerformClick, Ui.ChooseFile(copy), Ui.Reply(DialogResult.Yes));
+                Assert.Equal(2, TestVault.Read(copy)["vault"]["rooms"].Count());
+            }, vault);
+        }
+
         /// <summary>
         /// An answer that fills a dialog of the program and presses its OK button.
         /// </summary>

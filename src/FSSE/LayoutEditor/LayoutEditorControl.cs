@@ -498,13 +498,14 @@ namespace FSSE.LayoutEditor
             }
 
             var overLaps = false;
-            foreach (var rect in list)
+            for (var i = 0; i < list.Count; i++)
             {
-                foreach (var rect2 in list)
+                for (var j = 0; j < list.Count; j++)
                 {
-                    if (rect == rect2) continue;
+                    // Only a room with itself is skipped; two rooms on the same tiles overlap.
+                    if (i == j) continue;
 
-                    if (!rect.IntersectsWith(rect2)) continue;
+                    if (!list[i].IntersectsWith(list[j])) continue;
 
                     overLaps = true;
                     break;
@@ -1651,6 +1652,8 @@ namespace FSSE.LayoutEditor
             }
 
             UpdateSelectionInfo();
+
+            OnPlanModified();
         }
 
         #endregion
