@@ -906,6 +906,9 @@ namespace FSSEWinSimple
                 {
                     objsInProgress[i]["completed"] = true;
                 }
+
+                OnModified = true;
+                MessageBox.Show(this, "Achievements completed!", "Ok", MessageBoxButtons.OK, MessageBoxIcon.Information);
             } catch (Exception exc)
             {
                 MessageBox.Show(this, "Error: " + exc.Message, "Fail", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1076,6 +1079,8 @@ namespace FSSEWinSimple
 
         private void questPickerStandalone_QuestChanged(string newID)
         {
+            if (_vault["completedQuestDataManager"]["standaloneQuestPicker"] == null)
+                _vault["completedQuestDataManager"]["standaloneQuestPicker"] = new JObject();
             _vault["completedQuestDataManager"]["standaloneQuestPicker"]["currentStandalone"] = newID;
             OnModified = true;
         }

@@ -570,8 +570,9 @@ namespace FSSEWinSimple
 
                 if (Description.Length > 0)
                 {
-                    // Drops the separator left after the last appended stat.
-                    Description = Description.Substring(0, Description.Length - 1);
+                    // Drops the separator left after the last appended stat, or after the rarity
+                    // when no stat is positive.
+                    Description = Description.TrimEnd(',', ' ');
                 }
             }
         }

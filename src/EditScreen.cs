@@ -690,6 +690,7 @@ namespace FSSEWinSimple
                     if (((string)r["type"]).ToLower() == "entrance")
                     {
                         r["level"] = lvl;
+                        OnModified = true;
                         MessageBox.Show(this, "Done!", "Fail", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
                     }
@@ -1066,17 +1067,26 @@ namespace FSSEWinSimple
 
         void btnExport_Click(object sender, EventArgs e)
         {
-            var fDlg = new SaveFileDialog();
-            fDlg.Filter = "JSON (*.json)|*.json|All files(*.*)|*.*";
-            // The default name comes from the vault number control, truncated to an integer.
-            fDlg.FileName = "Vault" + ((int)numVault.Value).ToString() + ".json";
-            var dlgResult = fDlg.ShowDialog();
-            if (dlgResult == DialogResult.OK)
+            using (var fDlg = new SaveFileDialog())
             {
-                // JToken.ToString() writes indented JSON, so the exported file is not
-                // byte-for-byte the layout of the loaded save.
-                System.IO.File.WriteAllText(fDlg.FileName, _vault.ToString());
-                MessageBox.Show(this, "Json exported to: \"" + fDlg.FileName + "\".", "JSON", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                fDlg.Filter = "JSON (*.json)|*.json|All files(*.*)|*.*";
+                // The default name comes from the vault number control, truncated to an integer.
+                fDlg.FileName = "Vault" + ((int)numVault.Value).ToString() + ".json";
+                var dlgResult = fDlg.ShowDialog();
+                if (dlgResult == DialogResult.OK)
+                {
+                    try
+                    {
+                        // JToken.ToString() writes indented JSON, so the exported file is not
+                        // byte-for-byte the layout of the loaded save.
+                        System.IO.File.WriteAllText(fDlg.FileName, _vault.ToString());
+                        MessageBox.Show(this, "Json exported to: \"" + fDlg.FileName + "\".", "JSON", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(this, "Error: " + ex.Message, "Fail", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
             }
         }
 
@@ -1086,27 +1096,29 @@ namespace FSSEWinSimple
         /// </summary>
         void btnImport_Click(object sender, EventArgs e)
         {
-            var fDlg = new OpenFileDialog();
-            fDlg.Filter = "JSON (*.json)|*.json|All files(*.*)|*.*";
-
-            var dlgResult = fDlg.ShowDialog();
-            if (dlgResult == DialogResult.OK)
+            using (var fDlg = new OpenFileDialog())
             {
-                _onLoading = true;
-                try
+                fDlg.Filter = "JSON (*.json)|*.json|All files(*.*)|*.*";
+
+                var dlgResult = fDlg.ShowDialog();
+                if (dlgResult == DialogResult.OK)
                 {
-                    var jObj = (JContainer)JsonConvert.DeserializeObject(System.IO.File.ReadAllText(fDlg.FileName));
-                    _vault = jObj;
-                    // If InitUI throws, _vault already holds the imported data when the error is
-                    // shown.
-                    InitUI();
-                    OnModified = true;
-                    MessageBox.Show(this, "JSON imported successfully!", "Import", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                }
-                catch (Exception ex)
-                {
-                    _onLoading = false;
-                    MessageBox.Show(this, "An error ocurred while importing the JSON file: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    _onLoading = true;
+                    try
+                    {
+                        var jObj = (JContainer)JsonConvert.DeserializeObject(System.IO.File.ReadAllText(fDlg.FileName));
+                        _vault = jObj;
+                        // If InitUI throws, _vault already holds the imported data when the error is
+                        // shown.
+                        InitUI();
+                        OnModified = true;
+                        MessageBox.Show(this, "JSON imported successfully!", "Import", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                    catch (Exception ex)
+                    {
+                        _onLoading = false;
+                        MessageBox.Show(this, "An error ocurred while importing the JSON file: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
             }
         }

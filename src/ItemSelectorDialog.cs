@@ -596,7 +596,7 @@ namespace FSSEWinSimple
 
 		private void tbID_TextChanged(object sender, EventArgs e)
 		{
-			if (string.IsNullOrEmpty(this.tbID.Text))
+			if (string.IsNullOrEmpty(this.tbID.Text) || this.cbCustomType.SelectedIndex < 0)
 			{
 				this._selectedItem = null;
 				this.btnOK.Enabled = false;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Collections;
+using System.Globalization;
 
 
 
@@ -91,21 +92,19 @@ namespace FSSEWinSimple
                             float yValMin = 0;
                             float xValMax = 0;
                             float yValMax = 0;
-                            // Dots are swapped for commas before parsing with the current culture,
-                            // so "1.5-3" reads as 1.5 to 3 only where comma is the decimal
-                            // separator.
-                            if (float.TryParse(modX[0].Replace('.', ',').Trim(), out xValMin) 
-                                && float.TryParse(modX[1].Replace('.', ',').Trim(), out xValMax) 
-                                && float.TryParse(modY[0].Replace('.', ',').Trim(), out yValMin)
-                                && float.TryParse(modY[1].Replace('.', ',').Trim(), out yValMax))
+                            // Commas are swapped for dots before parsing with the invariant culture,
+                            // so "1.5-3" and "1,5-3" both read as 1.5 to 3 in any culture.
+                            if (float.TryParse(modX[0].Replace(',', '.').Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out xValMin) 
+                                && float.TryParse(modX[1].Replace(',', '.').Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out xValMax) 
+                                && float.TryParse(modY[0].Replace(',', '.').Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out yValMin)
+                                && float.TryParse(modY[1].Replace(',', '.').Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out yValMax))
                             {
                                
                                 // Rows sort on the minimum first, then on the maximum, larger
-                                // first. Equal ranges return 1 rather than 0, so "2-5" against
-                                // "2-5" never compares as equal.
+                                // first. Equal ranges compare as equal.
                                 if (xValMin == yValMin)
                                 {
-                                    returnVal = xValMax > yValMax? -1 : 1;
+                                    returnVal = xValMax == yValMax ? 0 : xValMax > yValMax? -1 : 1;
                                 }
                                 else
                                 {

@@ -57,6 +57,7 @@ namespace FSSEWinSimple
                     height,    // Height of the portion of the source image to draw. 
                     GraphicsUnit.Pixel,
                     attr);
+                attr.Dispose();
             }
         }
     }

@@ -514,8 +514,8 @@ namespace FSSEWinSimple
                     happMan[str2] = null;
                 }
             }
-            // If no ids survive, the existing array is not replaced.
-            if (newDwellers2.Count > 0)
+            // A missing array stays missing; otherwise it is replaced, even when no ids survive.
+            if (dwellers != null)
                 happMan["dwellers"] = newDwellers2;
             Vault["happinessManager"] = happMan;
         }

@@ -63,6 +63,13 @@ namespace FSSEWinSimple.Tests
 
                     ItemDB.ShowItemSelector(owner, "weapon", false);
                     Ui.Click(Ui.Get<Button>(dialog, "btnNone"));
+
+                    // A custom ID typed for a weapon stays when the next browse shows outfits only.
+                    dialog.SetFilter(ItemFilter.Weapons);
+                    Ui.Get<TextBox>(dialog, "tbID").Text = "gun_x";
+                    dialog.SetFilter(ItemFilter.Outfits);
+                    Assert.Equal("Outfit", dialog.SelectedItem.ItemTypeID);
+                    Ui.Get<TextBox>(dialog, "tbID").Text = "";
                 }
                 dialog.ItemSelected -= report;
                 Assert.Equal(new[] { "husky_r/3/storage", "none/0/weapon" }, reports);

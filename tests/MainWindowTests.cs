@@ -428,6 +428,14 @@ namespace FSSEWinSimple.Tests
                 Assert.Equal("12", list.Items[list.Items.Count - 1].SubItems[2].Text);
                 click.Invoke(list, new object[] { new ColumnClickEventArgs(2) });
                 Assert.Equal("12", list.Items[0].SubItems[2].Text);
+                click.Invoke(list, new object[] { new ColumnClickEventArgs(15) });
+                var ranges = (System.Collections.IComparer)list.ListViewItemSorter;
+                var bob = list.Items.Cast<ListViewItem>().Single(i => i.Text == "Bob Last");
+                var rows = list.Items.Cast<ListViewItem>().Where(i => i != bob).ToList();
+                Assert.Equal(0, ranges.Compare(bob, bob));
+                rows[0].SubItems[15].Text = "1.5 - 3";
+                rows[1].SubItems[15].Text = "2 - 3";
+                Assert.Equal(ranges.Compare(rows[1], bob), ranges.Compare(rows[0], bob));
             }, vault);
         }
 
@@ -587,6 +595,10 @@ namespace FSSEWinSimple.Tests
                 quests.SelectedIndex = 1;
                 Press(screen, "btnCquestRemove");
                 Assert.Equal(new[] { "q_first_steps" }, vault["completedQuestDataManager"]["completedQuests"].Select(t => (string)t));
+                ((JObject)vault["completedQuestDataManager"]).Remove("standaloneQuestPicker");
+                var picker = Ui.Get<ComboBox>(Ui.Get<Controls.QuestPickerControl>(screen, "questPickerStandalone"), "cbQuest");
+                picker.SelectedIndex = 0;
+                Assert.Equal(((QuestListItemEntry)picker.Items[0]).ID, (string)vault["completedQuestDataManager"]["standaloneQuestPicker"]["currentStandalone"]);
 
                 var recipes = Ui.Get<CheckedListBox>(screen, "cbListRecipes");
                 Assert.Equal(new[] { "Fine Shotgun", "Lab Coat", "Rusty Pistol", "Sturdy Vault Suit" }, recipes.Items.Cast<object>().Select(o => o.ToString()));
@@ -854,6 +866,13 @@ namespace FSSEWinSimple.Tests
             WithVault(screen =>
             {
                 var v = Vault(screen);
+                Assert.Equal("Achievements completed!", Tool(screen, "btnAch"));
+                Assert.True((bool)v["vault"]["Achievements"]["objectivesInProgress"][0]["completed"]);
+                Assert.EndsWith("*", screen.Text);
+                Menu(screen, "saveToolStripMenuItem").PerformClick();
+                Tool(screen, "btnVaultDoorMax");
+                Assert.Equal(3, (int)v["vault"]["rooms"][0]["level"]);
+                Assert.EndsWith("*", screen.Text);
                 Tool(screen, "btnUnlockAllRooms");
                 Assert.Contains("LivingQuarters", v["unlockableMgr"]["claimed"].Select(t => (string)t));
                 Assert.DoesNotContain("Entrance", v["unlockableMgr"]["claimed"].Select(t => (string)t));
@@ -867,10 +886,6 @@ namespace FSSEWinSimple.Tests
                 Tool(screen, "btnCompObjAll");
                 Assert.All(v["objectiveMgr"]["objectivesInProgress"], o => Assert.True((bool)o["completed"]));
 
-                Press(screen, "btnAch");
-                Assert.True((bool)v["vault"]["Achievements"]["objectivesInProgress"][0]["completed"]);
-                Tool(screen, "btnVaultDoorMax");
-                Assert.Equal(3, (int)v["vault"]["rooms"][0]["level"]);
                 Tool(screen, "btnVaultDoorDown");
                 Assert.Equal(1, (int)v["vault"]["rooms"][0]["level"]);
                 Tool(screen, "btnIncidentsStop");
@@ -929,6 +944,11 @@ namespace FSSEWinSimple.Tests
                 Ui.Answering(() => Press(screen, "btnExport"), Ui.ChooseFile(json), Ui.Reply(DialogResult.OK));
                 var exported = JObject.Parse(File.ReadAllText(json));
                 Assert.True(JToken.DeepEquals(Vault(screen), exported));
+                using (new FileStream(json, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    var failed = Ui.Answering(() => Press(screen, "btnExport"), Ui.ChooseFile(json), Ui.Reply(DialogResult.Yes), Ui.Reply(DialogResult.OK));
+                    Assert.StartsWith("Error: ", failed[2]);
+                }
 
                 exported["vault"]["VaultName"] = "999";
                 File.WriteAllText(json, exported.ToString());
