@@ -57,7 +57,7 @@ namespace FSSEWinSimple
         {
             try
             {
-                using (Stream stream = File.OpenWrite(Path.Combine(Application.StartupPath, "customitems.db")))
+                using (Stream stream = File.Create(Path.Combine(Application.StartupPath, "customitems.db")))
                 {
                     using (BinaryWriter writer = new BinaryWriter(stream))
                     {

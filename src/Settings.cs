@@ -107,7 +107,7 @@ namespace FSSEWinSimple
         {
             try
             {
-                using (Stream stream = File.OpenWrite(_config))
+                using (Stream stream = File.Create(_config))
                 {
                     using (BinaryWriter writer = new BinaryWriter(stream))
                     {

@@ -348,6 +348,10 @@ namespace FSSE.LayoutEditor
         public void LoadRoomsFromJSONArray(JArray rooms)
         {
             panelRooms.Controls.Clear();
+            // The box outline and the brush ghost went with the panel's controls; they are made
+            // again when next needed.
+            _boxSelectionPanels = null;
+            _brushGhost = null;
 
             var dummy = new Panel();
             panelRooms.Controls.Add(dummy);
@@ -1238,7 +1242,8 @@ namespace FSSE.LayoutEditor
             {
                 // Box selection begins once the computed distance exceeds one tile width, 132 / 3
                 // = 44.
-                var difMouse = new Point(Cursor.Position.X - _boxSelectStart.X, Cursor.Position.Y - _boxSelectStart.Y);
+                var mouse = panelRooms.PointToClient(Cursor.Position);
+                var difMouse = new Point(mouse.X - _boxSelectStart.X, mouse.Y - _boxSelectStart.Y);
                 if (Math.Sqrt(difMouse.X * difMouse.X + difMouse.Y * difMouse.Y) > _roomControlSizeUnit.X / 3)
                 {
                     _canBoxSelect = false;
@@ -1698,7 +1703,7 @@ namespace FSSE.LayoutEditor
         {
             try
             {
-                using (var stream = File.OpenWrite(path))
+                using (var stream = File.Create(path))
                 {
                     using (var zip = new GZipStream(stream, CompressionMode.Compress))
                     {
@@ -1816,8 +1821,11 @@ namespace FSSE.LayoutEditor
                             }
 
                             // Version watermark in the top-left corner, white at alpha 127 of 255.
-                            g.DrawString("FSSE v" + RenderVersion.Major + "." + RenderVersion.Minor, new Font("Arial", 10f, FontStyle.Bold),
-                                new SolidBrush(Color.FromArgb(127, Color.White)), new PointF(0f, 0f));
+                            using (var font = new Font("Arial", 10f, FontStyle.Bold))
+                            using (var brush = new SolidBrush(Color.FromArgb(127, Color.White)))
+                            {
+                                g.DrawString("FSSE v" + RenderVersion.Major + "." + RenderVersion.Minor, font, brush, new PointF(0f, 0f));
+                            }
                         }
 
                         canvas.Save(save.FileName, ImageFormat.Png);
