@@ -1032,6 +1032,7 @@ namespace FSSEWinSimple
                     dCurrent["health"] = health;
                 }
                 InitDwellersTab(true);
+                OnModified = true;
                 MessageBox.Show(this, "Dweller max HPs updated!", "Done", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception exc)

@@ -790,8 +790,10 @@ namespace FSSEWinSimple.Tests
 
                 Ui.Get<RadioButton>(screen, "rbMaxHpFixed").Checked = true;
                 Ui.Get<NumericUpDown>(screen, "numMaxHpFixed").Value = 10;
+                Menu(screen, "saveToolStripMenuItem").PerformClick();
                 Tool(screen, "btnRecalculateMaxHP");
                 Assert.Equal(472.5, (double)dwellers[0]["health"]["maxHealth"]);
+                Assert.EndsWith("*", screen.Text);
             }, vault);
         }
 
