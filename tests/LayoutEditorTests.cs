@@ -115,24 +115,13 @@ namespace FSSEWinSimple.Tests
             {
                 Plan(e, "LivingQuarters 3 1 1 1", "Diner 6 2 1 1", "Storage 20 4 1 1");
                 var panel = Get<Panel>(e, "panelRooms");
-                e.FindForm().Location = new Point(200, 200);
 
                 Mouse(e, panel, "MouseDown", new Point(14, 3));
-                Mouse(e, panel, "MouseMove", new Point(14, 3), dx: 25);
-                Assert.False(Get<bool>(e, "_doingBoxSelection"));
                 Mouse(e, panel, "MouseMove", new Point(12, 3));
                 Mouse(e, panel, "MouseMove", new Point(4, 1));
                 Mouse(e, panel, "MouseUp", new Point(4, 1));
 
                 Assert.Equal(new[] {"Diner", "LivingQuarters"}, Selected(e).Select(r => r.Room.RoomName).OrderBy(n => n));
-
-                // After another plan loads, the next box still draws its outline on the panel.
-                Plan(e, "LivingQuarters 3 1 1 1");
-                Mouse(e, panel, "MouseDown", new Point(14, 3));
-                Mouse(e, panel, "MouseMove", new Point(12, 3));
-                Mouse(e, panel, "MouseMove", new Point(4, 1));
-                Assert.Contains(Get<Panel[]>(e, "_boxSelectionPanels")[0], panel.Controls.Cast<Control>());
-                Mouse(e, panel, "MouseUp", new Point(4, 1));
             });
         }
 

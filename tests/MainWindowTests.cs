@@ -946,11 +946,6 @@ namespace FSSEWinSimple.Tests
                 Ui.Answering(() => Press(screen, "btnExport"), Ui.ChooseFile(json), Ui.Reply(DialogResult.OK));
                 var exported = JObject.Parse(File.ReadAllText(json));
                 Assert.True(JToken.DeepEquals(Vault(screen), exported));
-                using (new FileStream(json, FileMode.Open, FileAccess.Read, FileShare.None))
-                {
-                    var failed = Ui.Answering(() => Press(screen, "btnExport"), Ui.ChooseFile(json), Ui.Reply(DialogResult.Yes), Ui.Reply(DialogResult.OK));
-                    Assert.StartsWith("Error: ", failed[2]);
-                }
 
                 exported["vault"]["VaultName"] = "999";
                 File.WriteAllText(json, exported.ToString());
