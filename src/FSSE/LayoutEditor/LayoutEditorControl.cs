@@ -1251,7 +1251,7 @@ namespace FSSE.LayoutEditor
 
                     // The box is anchored where the threshold was crossed, not where the button
                     // went down.
-                    _boxSelectStart = panelRooms.PointToClient(Cursor.Position);
+                    _boxSelectStart = mouse;
                     return;
                 }
             }
